@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class BurgerOrder1 : MonoBehaviour
+{
+
+    public Sprite[] Burgersss;
+    private int A;
+    // Use this for initialization
+    void Start()
+    {
+        A = Random.Range(0, 4);
+        gameObject.GetComponent<SpriteRenderer>().sprite = Burgersss[A];
+        if (A == 0)
+        {
+            gameObject.tag = "BurgurDone";
+        }
+        if (A == 1)
+        {
+            gameObject.tag = "BurgurDone1";
+        }
+        if (A == 2)
+        {
+            gameObject.tag = "BurgurDone2";
+        }
+        if (A == 3)
+        {
+            gameObject.tag = "BurgurDone3";
+        }
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+}

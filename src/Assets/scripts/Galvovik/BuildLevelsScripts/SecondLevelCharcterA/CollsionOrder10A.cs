@@ -1,0 +1,348 @@
+using UnityEngine;
+using DG.Tweening;
+using UnityEngine.UI;
+using tk2dRuntime.TileMap;
+
+public class CollsionOrder10A : MonoBehaviour
+
+{
+
+	void Start()
+	{
+	}
+	void OnTriggerEnter(Collider other)
+	{
+		Debug.Log("" + other.transform.name);
+		if (transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).transform.tag == other.transform.tag)
+		{
+			GameManager.Instance.CheckOrderCharA = true;
+			Destroy(other.gameObject);
+			transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().enabled = false;
+			GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = true;
+			GameObject.Find("Ingre12").GetComponent<tk2dButton>().enabled = true;
+			if (GameManager.Instance.CheckOrderCharA && GameManager.Instance.CheckOrderCharB)
+			{
+				GameManager.Instance.CheckOrderCharB = false;
+				GameManager.Instance.CheckOrderCharA = false;
+				FindObjectOfType<CookingScript>().AddCoinss();
+				GameManager.Instance.SatisifiedCustomers++;
+				Debug.Log("Cusromers" + GameManager.Instance.SatisifiedCustomers);
+				FindObjectOfType<CookingScript>().Numberofcustomers++;
+				switch (GameManager.Instance.Chracnumber1)
+				{
+					case 0:
+						GameObject.Find("Face").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision>().ChangeFacee[2];
+						break;
+					case 1:
+						GameObject.Find("Face1").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision1>().ChangeFacee[2];
+						break;
+					case 2:
+						GameObject.Find("Face4").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision3>().ChangeFacee[2];
+
+						break;
+					case 3:
+						GameObject.Find("Chrac3").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision2>().ChangeFacee[2];
+						break;
+				}
+
+				Destroy(transform.gameObject.transform.GetChild(0).gameObject);
+				Destroy(transform.gameObject.GetComponent<BoxCollider>());
+				transform.gameObject.transform.DOMoveX(10,3, false).SetDelay(0.5f);
+
+				if (GameManager.Instance.SatisifiedCustomers == 4)
+				{
+					GameManager.Instance.RandomValcounter1 = 0;
+					GameManager.Instance.RandomValcounter = 0;
+				}
+				if (GameManager.Instance.SatisifiedCustomers == 7)
+				{
+					GameManager.Instance.RandomValcounter = 0;
+					GameManager.Instance.RandomValcounter1 = 0;
+				}
+				if (GameManager.Instance.SatisifiedCustomers == 10)
+				{
+					GameManager.Instance.RandomValcounter = 0;
+					GameManager.Instance.RandomValcounter1 = 0;
+				}
+				if (GameManager.Instance.SatisifiedCustomers == 13)
+				{
+					GameManager.Instance.RandomValcounter = 0;
+					GameManager.Instance.RandomValcounter1 = 0;
+
+				}
+				if (GameManager.Instance.SatisifiedCustomers == 16)
+				{
+					GameManager.Instance.RandomValcounter = 0;
+					GameManager.Instance.RandomValcounter1 = 0;
+
+				}
+				if (GameManager.Instance.SatisifiedCustomers == 19)
+				{
+					GameManager.Instance.RandomValcounter = 0;
+					GameManager.Instance.RandomValcounter1 = 0;
+
+				}
+				if (GameManager.Instance.SatisifiedCustomers == 22)
+				{
+					GameManager.Instance.RandomValcounter = 0;
+					GameManager.Instance.RandomValcounter1 = 0;
+
+				}
+				if (GameManager.Instance.SatisifiedCustomers == 25)
+				{
+					GameManager.Instance.RandomValcounter = 0;
+					GameManager.Instance.RandomValcounter1 = 0;
+
+				}
+				if (GameManager.Instance.SatisifiedCustomers == 28)
+				{
+					GameManager.Instance.RandomValcounter = 0;
+					GameManager.Instance.RandomValcounter1 = 0;
+
+				}
+				if (GameManager.Instance.SatisifiedCustomers >= 30)
+				{
+					Destroy(GameObject.Find("TimeText").GetComponent<Timer>());
+					Debug.Log("Khaataaaaaaaaasazasaasaaaaaaaaaaaaaaaaaaaaam");
+					Destroy(GameObject.Find("ChracObjs"));
+					GameManager.Instance.Stopped = true;
+					FindObjectOfType<CookingScript>().End.SetActive(true);
+					GameObject.Find("LevelCoin").GetComponent<Text>().enabled = true;
+					GameObject.Find("CustomerText").GetComponent<Text>().enabled = true;
+					FindObjectOfType<CookingScript>().NumberCust.text = "" + FindObjectOfType<CookingScript>().Numberofcustomers;
+					FindObjectOfType<CookingScript>().coinsssLevel.text = "" + FindObjectOfType<CookingScript>().COinsOfLevel;
+					Debug.Log("Counttimerr" + GameManager.Instance.TimeCount);
+					if (GameManager.Instance.TimeCount > 30)
+					{
+						Debug.Log("ThreeStars");
+						for (int i = 1; i < 4; i++)
+						{
+							GameObject.Find("Filled" + i).GetComponent<SpriteRenderer>().enabled = true;
+						}
+					}
+					else if (GameManager.Instance.TimeCount >= 10)
+					{
+
+						Debug.Log("Twostarss");
+						for (int i = 1; i < 3; i++)
+						{
+							GameObject.Find("Filled" + i).GetComponent<SpriteRenderer>().enabled = true;
+						}
+					}
+
+					if (GameManager.Instance.TimeCount < 10)
+					{
+						Debug.Log("OneStar");
+						for (int i = 1; i < 2; i++)
+						{
+							GameObject.Find("Filled" + i).GetComponent<SpriteRenderer>().enabled = true;
+						}
+					}
+
+
+				}
+				else
+				{
+					GameManager.Instance.RandomValcounter1 += 1;
+					FindObjectOfType<CookingScript>().InstCharcterA();
+					GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = true;
+					GameObject.Find("Ingre12").GetComponent<tk2dButton>().enabled = true;
+				}
+				Destroy(gameObject, 2);
+			}
+		}
+
+		if (transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).transform.tag == other.transform.tag)
+		{
+			GameManager.Instance.CheckOrderCharB = true;
+			Destroy(other.gameObject);
+			transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).gameObject.GetComponent<SpriteRenderer>().enabled = false;
+			if (GameManager.Instance.drinkCehckA)
+			{
+				GameObject.Find("SoftDrinks").GetComponent<BoxCollider>().enabled = true;
+				FindObjectOfType<CookingScript>().instDrinks();
+				GameManager.Instance.drinkCehckA = false;
+
+			}
+			if (GameManager.Instance.IcecreamCehckA)
+			{
+				FindObjectOfType<CookingScript>().instIcecreaamsss();
+				GameObject.Find("Icecream").GetComponent<BoxCollider>().enabled = true;
+				GameManager.Instance.IcecreamCehckA = false;
+			}
+			if (other.tag == "Chipass")
+			{
+				Debug.Log("Chipassssssssssssssssssssssssssss");
+				GameObject.Find("Item1").GetComponent<tk2dButton>().enabled = true;
+				GameManager.Instance.friescheckA = false;
+			}
+
+			if (GameManager.Instance.CheckOrderCharA && GameManager.Instance.CheckOrderCharB)
+			{
+				GameManager.Instance.CheckOrderCharB = false;
+				GameManager.Instance.CheckOrderCharA = false;
+
+				FindObjectOfType<CookingScript>().AddCoinss();
+				GameManager.Instance.SatisifiedCustomers++;
+				Debug.Log("Cusromers" + GameManager.Instance.SatisifiedCustomers);
+				FindObjectOfType<CookingScript>().Numberofcustomers++;
+
+
+				switch (GameManager.Instance.Chracnumber1)
+				{
+					case 0:
+						GameObject.Find("Face").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision>().ChangeFacee[2];
+						break;
+					case 1:
+						GameObject.Find("Face1").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision1>().ChangeFacee[2];
+						break;
+					case 2:
+						GameObject.Find("Face4").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision3>().ChangeFacee[2];
+
+						break;
+					case 3:
+						GameObject.Find("Chrac3").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision2>().ChangeFacee[2];
+						break;
+				}
+
+				Destroy(transform.gameObject.transform.GetChild(0).gameObject);
+				Destroy(transform.gameObject.GetComponent<BoxCollider>());
+				transform.gameObject.transform.DOMoveX(10,3, false).SetDelay(0.5f);
+
+				if (GameManager.Instance.SatisifiedCustomers == 4)
+				{
+					GameManager.Instance.RandomValcounter1 = 0;
+					GameManager.Instance.RandomValcounter = 0;
+				}
+				if (GameManager.Instance.SatisifiedCustomers == 7)
+				{
+					GameManager.Instance.RandomValcounter = 0;
+					GameManager.Instance.RandomValcounter1 = 0;
+				}
+				if (GameManager.Instance.SatisifiedCustomers == 10)
+				{
+					GameManager.Instance.RandomValcounter = 0;
+					GameManager.Instance.RandomValcounter1 = 0;
+				}
+				if (GameManager.Instance.SatisifiedCustomers == 13)
+				{
+					GameManager.Instance.RandomValcounter = 0;
+					GameManager.Instance.RandomValcounter1 = 0;
+
+				}
+				if (GameManager.Instance.SatisifiedCustomers == 16)
+				{
+					GameManager.Instance.RandomValcounter = 0;
+					GameManager.Instance.RandomValcounter1 = 0;
+
+				}
+				if (GameManager.Instance.SatisifiedCustomers == 19)
+				{
+					GameManager.Instance.RandomValcounter = 0;
+					GameManager.Instance.RandomValcounter1 = 0;
+
+				}
+				if (GameManager.Instance.SatisifiedCustomers == 22)
+				{
+					GameManager.Instance.RandomValcounter = 0;
+					GameManager.Instance.RandomValcounter1 = 0;
+
+				}
+				if (GameManager.Instance.SatisifiedCustomers == 25)
+				{
+					GameManager.Instance.RandomValcounter = 0;
+					GameManager.Instance.RandomValcounter1 = 0;
+
+				}
+				if (GameManager.Instance.SatisifiedCustomers == 28)
+				{
+					GameManager.Instance.RandomValcounter = 0;
+					GameManager.Instance.RandomValcounter1 = 0;
+
+				}
+				if (GameManager.Instance.SatisifiedCustomers >= 30)
+				{
+					Destroy(GameObject.Find("TimeText").GetComponent<Timer>());
+					Debug.Log("Khaataaaaaaaaasazasaasaaaaaaaaaaaaaaaaaaaaam");
+					Destroy(GameObject.Find("ChracObjs"));
+					GameManager.Instance.Stopped = true;
+					FindObjectOfType<CookingScript>().End.SetActive(true);
+					GameObject.Find("LevelCoin").GetComponent<Text>().enabled = true;
+					GameObject.Find("CustomerText").GetComponent<Text>().enabled = true;
+					FindObjectOfType<CookingScript>().NumberCust.text = "" + FindObjectOfType<CookingScript>().Numberofcustomers;
+					FindObjectOfType<CookingScript>().coinsssLevel.text = "" + FindObjectOfType<CookingScript>().COinsOfLevel;
+					Debug.Log("Counttimerr" + GameManager.Instance.TimeCount);
+					if (GameManager.Instance.TimeCount > 30)
+					{
+						Debug.Log("ThreeStars");
+						for (int i = 1; i < 4; i++)
+						{
+							GameObject.Find("Filled" + i).GetComponent<SpriteRenderer>().enabled = true;
+						}
+					}
+					else if (GameManager.Instance.TimeCount >= 10)
+					{
+
+						Debug.Log("Twostarss");
+						for (int i = 1; i < 3; i++)
+						{
+							GameObject.Find("Filled" + i).GetComponent<SpriteRenderer>().enabled = true;
+						}
+					}
+
+					if (GameManager.Instance.TimeCount < 10)
+					{
+						Debug.Log("OneStar");
+						for (int i = 1; i < 2; i++)
+						{
+							GameObject.Find("Filled" + i).GetComponent<SpriteRenderer>().enabled = true;
+						}
+					}
+
+
+				}
+				else
+				{
+					GameManager.Instance.RandomValcounter1 += 1;
+					FindObjectOfType<CookingScript>().InstCharcterA();
+					GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = true;
+					GameObject.Find("Ingre12").GetComponent<tk2dButton>().enabled = true;
+				}
+
+				Destroy(gameObject, 2);
+
+			}
+		}
+
+	}
+
+	public void DoneBar()
+	{
+		if (GameManager.Instance.SatisifiedCustomers >= 3)
+		{
+
+
+			gameObject.tag = "Untagged";
+			Destroy(gameObject.GetComponent<BoxCollider>());
+			gameObject.transform.DOMoveX(-10, 1, false);
+			Destroy(gameObject, 2);
+		}
+		else
+		{
+			gameObject.tag = "Untagged";
+			Destroy(gameObject.GetComponent<BoxCollider>());
+			gameObject.transform.DOMoveX(-10, 1, false);
+			Destroy(gameObject, 2);
+			FindObjectOfType<CookingScript>().InstCharcterA();
+			GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = true;
+			GameObject.Find("Ingre12").GetComponent<tk2dButton>().enabled = true;
+		}
+
+	}
+
+
+	void Update()
+	{
+
+	}
+}

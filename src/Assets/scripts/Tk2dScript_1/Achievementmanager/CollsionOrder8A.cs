@@ -1,0 +1,272 @@
+using UnityEngine;
+using DG.Tweening;
+
+public class CollsionOrder8A : MonoBehaviour {
+      
+	// Use this for initialization
+	void Start () {
+		
+	}
+
+	void OnTriggerEnter(Collider other){
+		Debug.Log (string.Empty+other.transform.name);
+		if(gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).transform.tag==other.transform.tag){
+			GameManager.Instance.CheckOrderCharA = true;
+			gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).transform.tag = "Untagged";
+			Destroy (other.gameObject);
+			gameObject.transform.GetChild (0).gameObject.transform.GetChild (0).gameObject.GetComponent<SpriteRenderer>().enabled = false;
+			GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = true;
+			GameObject.Find("Ingre12").GetComponent<tk2dButton>().enabled = true;
+			if(GameManager.Instance.CheckOrderCharA==true){
+			if(GameManager.Instance.CheckOrderCharB==true){
+				GameManager.Instance.CheckOrderCharB = false;
+				GameManager.Instance.CheckOrderCharA = false;
+				GameObject.Find ("CoinsTaken").GetComponent<Animator> ().enabled = true;		
+
+				GameObject.Find("Sounds").transform.GetChild(UnityEngine.Random.RandomRange(0,8)).
+				gameObject.GetComponent<AudioSource>().Play();
+				FindObjectOfType<CookingScript>().AddCoinss();
+				GameManager.Instance.SatisifiedCustomers++;
+				Debug.Log("Cusromers"+GameManager.Instance.SatisifiedCustomers);
+				FindObjectOfType<CookingScript>().Numberofcustomers++;
+
+				switch(GameManager.Instance.Chracnumber1){
+				case 0:
+					GameObject.Find("FaceA").GetComponent<SpriteRenderer> ().sprite =FindObjectOfType<barcollisionA>().ChangeFacee[2];
+					break;
+				case 1:
+					GameObject.Find("FaceA1").GetComponent<SpriteRenderer>().sprite =FindObjectOfType<barcollision1A>().ChangeFacee[2];
+					break;
+				case 2:
+					GameObject.Find("FaceA4").GetComponent<SpriteRenderer> ().sprite =FindObjectOfType<barcollision3A>().ChangeFacee[2];
+					break;
+				case 3:
+					GameObject.Find("ChracA3").GetComponent<SpriteRenderer>().sprite =FindObjectOfType<barcollision2A>().ChangeFacee[2];
+					break;
+				}
+				Destroy(gameObject.transform.GetChild(0).gameObject);
+				Destroy(gameObject.GetComponent<BoxCollider>());
+				gameObject.transform.DOMoveX (10, 3f).SetDelay(0.5f);
+
+				if(GameManager.Instance.SatisifiedCustomers==4){
+					GameManager.Instance.RandomValcounter1=0;
+					GameManager.Instance.RandomValcounter=0;
+				}
+				if(GameManager.Instance.SatisifiedCustomers==7){
+					GameManager.Instance.RandomValcounter=0;
+					GameManager.Instance.RandomValcounter1=0;
+				}
+				if(GameManager.Instance.SatisifiedCustomers==10){
+					GameManager.Instance.RandomValcounter=0;
+					GameManager.Instance.RandomValcounter1=0;
+				}
+				if(GameManager.Instance.SatisifiedCustomers==13){
+					GameManager.Instance.RandomValcounter=0;
+					GameManager.Instance.RandomValcounter1=0;
+				}
+				if(GameManager.Instance.SatisifiedCustomers==16){
+					GameManager.Instance.RandomValcounter=0;
+					GameManager.Instance.RandomValcounter1=0;
+				}
+				if(GameManager.Instance.SatisifiedCustomers==19){
+					GameManager.Instance.RandomValcounter=0;
+					GameManager.Instance.RandomValcounter1=0;
+				}
+				if(GameManager.Instance.SatisifiedCustomers==22){
+					GameManager.Instance.RandomValcounter=0;
+					GameManager.Instance.RandomValcounter1=0;
+				}
+				if(GameManager.Instance.SatisifiedCustomers>=25){
+					Destroy (GameObject.Find("TimeText").GetComponent<Timer>());
+					Debug.Log("Khaataaaaaaaaasazasaasaaaaaaaaaaaaaaaaaaaaam");
+					Destroy(GameObject.Find("ChracObjs"));
+					GameManager.Instance.Stopped=true;
+					FindObjectOfType<CookingScript>().End.SetActive(true);
+					GameObject.Find("LevelCoin").GetComponent<UnityEngine.UI.Text>().enabled=true;
+					GameObject.Find("CustomerText").GetComponent<UnityEngine.UI.Text>().enabled=true;
+					FindObjectOfType<CookingScript>().NumberCust.text	 = ""+FindObjectOfType<CookingScript>().Numberofcustomers;
+					FindObjectOfType<CookingScript>().coinsssLevel.text	 = ""+FindObjectOfType<CookingScript>().COinsOfLevel;
+					Debug.Log("Counttimerr"+GameManager.Instance.TimeCount);
+					if(GameManager.Instance.TimeCount>30){
+						Debug.Log("ThreeStars");
+						for(int i=1;i<4;i++){
+						GameObject.Find ("Filled"+i).GetComponent<SpriteRenderer> ().enabled = true;
+						}
+					}
+					else{
+					Debug.Log("Twostarss");
+					for(int i=1;i<3;i++){
+							GameObject.Find ("Filled"+i).GetComponent<SpriteRenderer> ().enabled = true;
+						}
+					}
+					if (GameManager.Instance.TimeCount < 10) {
+						Debug.Log("OneStar");
+						for(int i=1;i<2;i++){
+							GameObject.Find ("Filled"+i).GetComponent<SpriteRenderer> ().enabled = true;
+						}
+					}
+					ralsanix.elnerex.particles_1(); }
+				else{
+					GameManager.Instance.RandomValcounter1+=1;
+					FindObjectOfType<CookingScript>().InstCharcterA();
+					GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = true;
+					GameObject.Find("Ingre12").GetComponent<tk2dButton>().enabled = true;
+				}
+				
+				Destroy (gameObject,2);
+			}}
+
+		}
+
+		if(gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).transform.tag==other.transform.tag){
+			GameManager.Instance.CheckOrderCharB = true;
+			gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).transform.tag = "Untagged";
+			Destroy (other.gameObject);
+			gameObject.transform.GetChild (0).gameObject.transform.GetChild (1).gameObject.GetComponent<SpriteRenderer>().enabled = false;
+				if(GameManager.Instance.drinkCehckA==true){
+					GameObject.Find("SoftDrinks").GetComponent<BoxCollider>().enabled=true;
+				FindObjectOfType<CookingScript>().instDrinks();
+				GameManager.Instance.drinkCehckA = false;
+				}
+				if(GameManager.Instance.IcecreamCehckA==true){
+					FindObjectOfType<CookingScript>().instIcecreaamsss();
+					GameObject.Find("Icecream").GetComponent<BoxCollider>().enabled=true;
+					GameManager.Instance.IcecreamCehckA = false;
+				}
+				if(other.tag=="Chipass"){
+					Debug.Log("Chipassssssssssssssssssssssssssss");
+					GameObject.Find("Item1").GetComponent<tk2dButton>().enabled = true;
+					GameManager.Instance.friescheckA = false;
+				}
+
+			if(GameManager.Instance.CheckOrderCharA==true){
+			if(GameManager.Instance.CheckOrderCharB==true){
+				GameManager.Instance.CheckOrderCharB = false;
+				GameManager.Instance.CheckOrderCharA = false;
+				GameObject.Find ("CoinsTaken").GetComponent<Animator> ().enabled = true;		
+
+				GameObject.Find("Sounds").transform.GetChild(UnityEngine.Random.RandomRange(0,8)).
+				gameObject.GetComponent<AudioSource>().Play();
+			
+				FindObjectOfType<CookingScript>().AddCoinss();
+				GameManager.Instance.SatisifiedCustomers++;
+				Debug.Log("Cusromers"+GameManager.Instance.SatisifiedCustomers);
+				FindObjectOfType<CookingScript>().Numberofcustomers++;
+				switch(GameManager.Instance.Chracnumber1){
+				case 0:
+					GameObject.Find("FaceA").GetComponent<SpriteRenderer> ().sprite =FindObjectOfType<barcollisionA>().ChangeFacee[2];
+					break;
+				case 1:
+					GameObject.Find("FaceA1").GetComponent<SpriteRenderer>().sprite =FindObjectOfType<barcollision1A>().ChangeFacee[2];
+					break;
+				case 2:
+					GameObject.Find("FaceA4").GetComponent<SpriteRenderer> ().sprite =FindObjectOfType<barcollision3A>().ChangeFacee[2];
+					break;
+				case 3:
+					GameObject.Find("ChracA3").GetComponent<SpriteRenderer>().sprite =FindObjectOfType<barcollision2A>().ChangeFacee[2];
+					break;
+				}
+
+				Destroy(gameObject.transform.GetChild(0).gameObject);
+				Destroy(gameObject.GetComponent<BoxCollider>());
+				gameObject.transform.DOMoveX (10, 3f).SetDelay(0.5f);
+				if(GameManager.Instance.SatisifiedCustomers==4){
+					GameManager.Instance.RandomValcounter1=0;
+					GameManager.Instance.RandomValcounter=0;
+				}
+				if(GameManager.Instance.SatisifiedCustomers==7){
+					GameManager.Instance.RandomValcounter=0;
+					GameManager.Instance.RandomValcounter1=0;
+				}
+				if(GameManager.Instance.SatisifiedCustomers==10){
+					GameManager.Instance.RandomValcounter=0;
+					GameManager.Instance.RandomValcounter1=0;
+				}
+				if(GameManager.Instance.SatisifiedCustomers==13){
+					GameManager.Instance.RandomValcounter=0;
+					GameManager.Instance.RandomValcounter1=0;
+				}
+				if(GameManager.Instance.SatisifiedCustomers==16){
+					GameManager.Instance.RandomValcounter=0;
+					GameManager.Instance.RandomValcounter1=0;
+				}
+				if(GameManager.Instance.SatisifiedCustomers==19){
+					GameManager.Instance.RandomValcounter=0;
+					GameManager.Instance.RandomValcounter1=0;
+				}
+				if(GameManager.Instance.SatisifiedCustomers==22){
+					GameManager.Instance.RandomValcounter=0;
+					GameManager.Instance.RandomValcounter1=0;
+				}
+				if(GameManager.Instance.SatisifiedCustomers>=25){
+					Destroy (GameObject.Find("TimeText").GetComponent<Timer>());
+					Debug.Log("Khaataaaaaaaaasazasaasaaaaaaaaaaaaaaaaaaaaam");
+
+
+					Destroy(GameObject.Find("ChracObjs"));
+					GameManager.Instance.Stopped=true;
+					FindObjectOfType<CookingScript>().End.SetActive(true);
+					GameObject.Find("LevelCoin").GetComponent<UnityEngine.UI.Text>().enabled=true;
+					GameObject.Find("CustomerText").GetComponent<UnityEngine.UI.Text>().enabled=true;
+					FindObjectOfType<CookingScript>().NumberCust.text	 = ""+FindObjectOfType<CookingScript>().Numberofcustomers;
+					FindObjectOfType<CookingScript>().coinsssLevel.text	 = ""+FindObjectOfType<CookingScript>().COinsOfLevel;
+					Debug.Log("Counttimerr"+GameManager.Instance.TimeCount);
+					if(GameManager.Instance.TimeCount>30){
+						Debug.Log("ThreeStars");
+						for(int i=1;i<4;i++){
+							GameObject.Find ("Filled"+i).GetComponent<SpriteRenderer> ().enabled = true;
+						}
+					}
+					else{
+						Debug.Log("Twostarss");
+						for(int i=1;i<3;i++){
+							GameObject.Find ("Filled"+i).GetComponent<SpriteRenderer> ().enabled = true;
+						}
+					}
+					if (GameManager.Instance.TimeCount < 10) {
+						Debug.Log("OneStar");
+						for(int i=1;i<2;i++){
+							GameObject.Find ("Filled"+i).GetComponent<SpriteRenderer> ().enabled = true;
+						}
+					}
+					ralsanix.elnerex.particles_1(); 
+				}
+				else{
+					GameManager.Instance.RandomValcounter1+=1;
+					FindObjectOfType<CookingScript>().InstCharcterA();
+					GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = true;
+					GameObject.Find("Ingre12").GetComponent<tk2dButton>().enabled = true;
+				}
+				
+				Destroy (gameObject,2);
+			}}
+
+		}
+	}
+
+	public void DoneBar(){
+
+			if(GameManager.Instance.SatisifiedCustomers>=25){
+				gameObject.tag = "Untagged";
+				Destroy(gameObject.GetComponent<BoxCollider>());
+				gameObject.transform.DOMoveX (-10, 1);
+				Destroy(gameObject,2);
+		}
+			else{
+			gameObject.tag = "Untagged";
+			Destroy(gameObject.GetComponent<BoxCollider>());
+			gameObject.transform.DOMoveX (-10, 1);
+			Destroy(gameObject,2);
+				FindObjectOfType<CookingScript>().InstCharcterA();
+				GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = true;
+				GameObject.Find("Ingre12").GetComponent<tk2dButton>().enabled = true;
+
+		}
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class barcollision : MonoBehaviour {
+    public Sprite[] BARSS;
+    public Sprite[] ChangeFacee;
+	// Use this for initialization
+	void Start () {
+	}
+	 void OnTriggerEnter(Collider other)
+    {
+        Debug.Log("" + other.tag);
+
+        if (other.tag == "T1")
+        {
+            GameObject.Find("Bar").GetComponent<SpriteRenderer>().sprite = BARSS[0];
+        }
+        if (other.tag == "T2")
+        {
+            Debug.Log("Coll");
+            GameObject.Find("Bar").GetComponent<SpriteRenderer>().sprite = BARSS[1];
+            GameObject.Find("Face").GetComponent<SpriteRenderer>().sprite = ChangeFacee[0];
+        }
+        if (other.tag == "T3")
+        {
+            GameObject.Find("Bar").GetComponent<SpriteRenderer>().sprite = BARSS[2];
+            GameObject.Find("Face").GetComponent<SpriteRenderer>().sprite = ChangeFacee[1];
+        }
+    }
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,244 @@
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+
+public class CollsionOrder5A : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+
+	}
+	
+	private void OnTriggerEnter(Collider other)
+    {
+        Debug.Log( string.Empty + other.transform.name);
+        if (transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).gameObject.transform.tag == other.transform.tag)
+        {
+            GameManager.Instance.CheckOrderCharA = true;
+            Destroy(other.gameObject);
+            transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().enabled = false;
+            GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = true;
+            GameObject.Find("Ingre12").GetComponent<tk2dButton>().enabled = true;
+            if (GameManager.Instance.CheckOrderCharA && GameManager.Instance.CheckOrderCharB)
+            {
+                GameManager.Instance.CheckOrderCharB = false;
+                GameManager.Instance.CheckOrderCharA = false;
+                GameObject.Find("CoinsTaken").GetComponent<Animator>().enabled = true;
+				GameObject.Find("Sounds").transform.GetChild(Random.RandomRange(0, 8)).gameObject.GetComponent<AudioSource>().Play();
+                FindObjectOfType<CookingScript>().AddCoinss();
+                GameManager.Instance.SatisifiedCustomers += 1;
+                Debug.Log("Cusromers" + GameManager.Instance.SatisifiedCustomers);
+                FindObjectOfType<CookingScript>().Numberofcustomers += 1;
+				switch(GameManager.Instance.Chracnumber1){
+				case 0:
+                GameObject.Find("FaceA").GetComponent<SpriteRenderer>().sprite= 
+                FindObjectOfType<barcollisionA>().ChangeFacee[2];
+				break;
+				case 1:
+                GameObject.Find("FaceA1").GetComponent<SpriteRenderer>().sprite= 
+                FindObjectOfType<barcollision1A>().ChangeFacee[2];
+				break;
+				case 2:
+                GameObject.Find("FaceA4").GetComponent<SpriteRenderer>().sprite= 
+                FindObjectOfType<barcollision3A>().ChangeFacee[2];
+				break;
+				case 3:
+                GameObject.Find("ChracA3").GetComponent<SpriteRenderer>().sprite= 
+                FindObjectOfType<barcollision2A>().ChangeFacee[2];
+				break;
+				default:
+				break;
+				}
+				Destroy(transform.gameObject.transform.GetChild(0).gameObject);
+                Destroy(this.gameObject.GetComponent<BoxCollider>());
+                this.gameObject.transform.DOMoveX(10, 3f, false).SetDelay(0.5f);
+                GameManager.Instance.RandomValcounter1 += 1; 
+                if (GameManager.Instance.SatisifiedCustomers == 4)
+                {
+                    GameManager.Instance.RandomValcounter1 = 0;
+                    GameManager.Instance.RandomValcounter = 0;
+                }
+                if(GameManager.Instance.SatisifiedCustomers == 7)
+                {
+                    GameManager.Instance.RandomValcounter = 0;
+                    GameManager.Instance.RandomValcounter1 = 0;
+                }
+                if (GameManager.Instance.SatisifiedCustomers >= 12)
+                {
+                    Destroy(GameObject.Find("TimeText").GetComponent<Timer>());
+                    Debug.Log("Khaataaaaaaaaasazasaasaaaaaaaaaaaaaaaaaaaaam");
+                    Destroy(GameObject.Find("ChracObjs"));
+                    GameManager.Instance.Stopped = true;
+                    FindObjectOfType<CookingScript>().End.SetActive(true);
+                    GameObject.Find("LevelCoin").GetComponent<Text>().enabled = true;
+                    GameObject.Find("CustomerText").GetComponent<Text>().enabled = true;
+                    FindObjectOfType<CookingScript>().NumberCust.text = string.Empty+
+                     FindObjectOfType<CookingScript>().Numberofcustomers;
+                    FindObjectOfType<CookingScript>().coinsssLevel.text = string.Empty+
+                     FindObjectOfType<CookingScript>().COinsOfLevel;
+                     Debug.Log("Counttimerr"+GameManager.Instance.TimeCount);
+                    if (GameManager.Instance.TimeCount > 30)
+                    {
+                        Debug.Log("ThreeStars");
+                        for (int j = 1; j < 4; j++)
+                        {
+                            GameObject.Find("Filled" + j).GetComponent<SpriteRenderer>().enabled = true;
+                        }
+                    }
+                    else {
+                        Debug.Log("Twostarss");
+                        for (int k = 1; k < 3; k++)
+                        {
+                            GameObject.Find("Filled" + k).GetComponent<SpriteRenderer>().enabled = true;
+                        }
+                    }
+                    if(GameManager.Instance.TimeCount<10){
+                         Debug.Log("OneStar");
+                        for (int l = 1; l < 2; l++)
+                        {
+                            GameObject.Find("Filled" + l).GetComponent<SpriteRenderer>().enabled = true;
+                        }
+                    }
+                    ralsanix.elnerex.particles_1();
+                }
+                else
+                {
+                    FindObjectOfType<CookingScript>().InstCharcterA();
+                    GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = true;
+                    GameObject.Find("Ingre12").GetComponent<tk2dButton>().enabled = true;
+                }
+                Destroy(this.gameObject, 2f);
+            }
+        }
+         if (transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).gameObject.transform.tag == other.transform.tag)
+        {
+            GameManager.Instance.CheckOrderCharB = true;
+            Destroy(other.gameObject);
+            transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).gameObject.GetComponent<SpriteRenderer>().enabled = false;
+            if(GameManager.Instance.drinkCehckA)
+            {
+                GameObject.Find("SoftDrinks").GetComponent<BoxCollider>().enabled = true;
+                FindObjectOfType<CookingScript>().instDrinks();
+                GameManager.Instance.drinkCehckA = false;
+            }
+            if(GameManager.Instance.IcecreamCehckA)
+            {
+                FindObjectOfType<CookingScript>().instIcecreaamsss();
+                GameObject.Find("Icecream").GetComponent<BoxCollider>().enabled = true;
+                GameManager.Instance.IcecreamCehckA = false;
+            }
+            if (GameManager.Instance.CheckOrderCharA && GameManager.Instance.CheckOrderCharB)
+            {
+                GameManager.Instance.CheckOrderCharB = false;
+                GameManager.Instance.CheckOrderCharA = false;
+                GameObject.Find("CoinsTaken").GetComponent<Animator>().enabled = true;
+				GameObject.Find("Sounds").transform.GetChild(Random.RandomRange(0, 8)).gameObject.GetComponent<AudioSource>().Play();
+                FindObjectOfType<CookingScript>().AddCoinss();
+                GameManager.Instance.SatisifiedCustomers += 1;
+                Debug.Log("Cusromers" + GameManager.Instance.SatisifiedCustomers);
+                FindObjectOfType<CookingScript>().Numberofcustomers += 1;
+                switch (GameManager.Instance.Chracnumber1)
+                {
+                    case 0:
+                        GameObject.Find("FaceA").GetComponent<SpriteRenderer>().sprite =
+                        FindObjectOfType<barcollisionA>().ChangeFacee[2];
+                        break;
+                    case 1:
+                        GameObject.Find("FaceA1").GetComponent<SpriteRenderer>().sprite =
+                        FindObjectOfType<barcollision1A>().ChangeFacee[2];
+                        break;
+                    case 2:
+                        GameObject.Find("FaceA4").GetComponent<SpriteRenderer>().sprite =
+                        FindObjectOfType<barcollision3A>().ChangeFacee[2];
+                        break;
+                    case 3:
+                        GameObject.Find("ChracA3").GetComponent<SpriteRenderer>().sprite =
+                        FindObjectOfType<barcollision2A>().ChangeFacee[2];
+                        break;
+                    default:
+                        break;
+                }
+                Destroy(transform.gameObject.transform.GetChild(0).gameObject);
+                Destroy(this.gameObject.GetComponent<BoxCollider>());
+                this.gameObject.transform.DOMoveX(10, 3f, false).SetDelay(0.5f);
+                GameManager.Instance.RandomValcounter1 += 1;
+                if (GameManager.Instance.SatisifiedCustomers == 4)
+                {
+                    GameManager.Instance.RandomValcounter1 = 0;
+                }
+                if (GameManager.Instance.SatisifiedCustomers == 7)
+                {
+                    GameManager.Instance.RandomValcounter = 0;
+                    GameManager.Instance.RandomValcounter1 = 0;
+                }
+                if (GameManager.Instance.SatisifiedCustomers >= 12)
+                {
+                    Destroy(GameObject.Find("TimeText").GetComponent<Timer>());
+                    Debug.Log("Khaataaaaaaaaasazasaasaaaaaaaaaaaaaaaaaaaaam");
+                    Destroy(GameObject.Find("ChracObjs"));
+                    GameManager.Instance.Stopped = true;
+                    FindObjectOfType<CookingScript>().End.SetActive(true);
+                    GameObject.Find("LevelCoin").GetComponent<Text>().enabled = true;
+                    GameObject.Find("CustomerText").GetComponent<Text>().enabled = true;
+                    FindObjectOfType<CookingScript>().NumberCust.text = string.Empty+
+                     FindObjectOfType<CookingScript>().Numberofcustomers;
+                    FindObjectOfType<CookingScript>().coinsssLevel.text = string.Empty+
+                     FindObjectOfType<CookingScript>().COinsOfLevel;
+                     Debug.Log("Counttimerr"+GameManager.Instance.TimeCount);
+                    if (GameManager.Instance.TimeCount > 30)
+                    {
+                        Debug.Log("ThreeStars");
+                        for (int j = 1; j < 4; j++)
+                        {
+                            GameObject.Find("Filled" + j).GetComponent<SpriteRenderer>().enabled = true;
+                        }
+                    }
+                    else {
+                        Debug.Log("Twostarss");
+                        for (int k = 1; k < 3; k++)
+                        {
+                            GameObject.Find("Filled" + k).GetComponent<SpriteRenderer>().enabled = true;
+                        }
+                    }
+                    if(GameManager.Instance.TimeCount<10){
+                         Debug.Log("OneStar");
+                        for (int l = 1; l < 2; l++)
+                        {
+                            GameObject.Find("Filled" + l).GetComponent<SpriteRenderer>().enabled = true;
+                        }
+                    }
+                    ralsanix.elnerex.particles_1();
+                }
+                else
+                {
+                    FindObjectOfType<CookingScript>().InstCharcterA();
+                    GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = true;
+                    GameObject.Find("Ingre12").GetComponent<tk2dButton>().enabled = true;
+                }
+                Destroy(this.gameObject, 2f);
+            }
+        }
+    }
+      public void DoneBar()
+    {
+        if (GameManager.Instance.SatisifiedCustomers >= 12)
+        {
+            this.gameObject.tag = "Untagged";
+            Destroy(this.gameObject.GetComponent<BoxCollider>());
+            this.gameObject.transform.DOMoveX(-10, 1f, false);
+            Destroy(this.gameObject, 2f);
+        }
+        else
+        {
+            this.gameObject.tag = "Untagged";
+            Destroy(this.gameObject.GetComponent<BoxCollider>());
+            this.gameObject.transform.DOMoveX(-10, 1f, false);
+            Destroy(this.gameObject, 2f);
+            FindObjectOfType<CookingScript>().InstCharcterA();
+            GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = true;
+            GameObject.Find("Ingre12").GetComponent<tk2dButton>().enabled = true;
+        }
+    }
+	void Update () {
+		
+	}
+}
