@@ -1,0 +1,25 @@
+using System.Collections;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Timer : MonoBehaviour {
+    public int Seconds;
+
+    private IEnumerator Start() {
+        GameManager.Instance.TimeCount = Seconds;
+        GetComponent<Text>().text = string.Empty + Seconds;
+        while (GameManager.Instance.TimeCount > 0) {
+            yield return new WaitForSeconds(1f);
+            GameManager.Instance.TimeCount--;
+            GetComponent<Text>().text = string.Empty + GameManager.Instance.TimeCount;
+        }
+
+        Destroy(GameObject.Find("ChracObjs"));
+        GameManager.Instance.Stopped = true;
+        FindObjectOfType<CookingScript>().End.SetActive(true);
+        GameObject.Find("LevelCoin").GetComponent<Text>().enabled = true;
+        GameObject.Find("CustomerText").GetComponent<Text>().enabled = true;
+        FindObjectOfType<CookingScript>().NumberCust.text = string.Empty + FindObjectOfType<CookingScript>().Numberofcustomers;
+        FindObjectOfType<CookingScript>().coinsssLevel.text = string.Empty + FindObjectOfType<CookingScript>().COinsOfLevel;
+    }
+}

@@ -1,0 +1,58 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class LevelStartTests
+{
+    [Fact]
+    public void FirstCustomerWalksInAndShowsItsOrderThenASecondComesWhereTheMapAsksForIt()
+    {
+        Kit.Fresh();
+        PlayerPrefs.SetInt("CoinAdd", 40);
+        PlayerPrefs.SetInt("Customer", 2);
+        PlayerPrefs.SetInt("Pet", 1);
+        var cook = Kit.Level(new Kit.Spec { OrderA = typeof(CollsionOrder4A), BubbleA = c => Kit.Add(c, typeof(BurgerOrder)) });
+        GameManager.Instance.checkDoubleChracter = true;
+        Engine.Step();
+
+        Assert.Equal("40", cook.coinsss.text);
+        Assert.Equal(0, PlayerPrefs.GetInt("Customer"));
+        Assert.Equal(3, GameManager.Instance.pettyint);
+        Assert.Equal(7, GameManager.Instance.Friesint);
+        Assert.Equal(new[] { 0, 1, 2, 3 }, cook.ShopedIndexs.OrderBy(i => i));
+        Assert.Equal(new[] { 0, 1, 2, 3 }, cook.ShopedIndexs1.OrderBy(i => i));
+        var customers = Kit.Find("ChracObjs").transform;
+        Assert.Equal(1, customers.childCount);
+        var first = customers.GetChild(0);
+        Assert.Equal("Customer" + cook.ShopedIndexs[0] + "(Clone)", first.name);
+        Assert.False(first.GetChild(0).gameObject.activeSelf);
+        Assert.False(first.GetComponent<BoxCollider>().enabled);
+
+        Engine.Run(1.9f);
+        Assert.True(first.position.x > -3);
+        Assert.False(first.GetChild(0).gameObject.activeSelf);
+        Engine.Run(0.2f);
+        Assert.Equal(-3, first.position.x, 3);
+        Assert.True(first.GetChild(0).gameObject.activeSelf);
+        Assert.True(first.GetComponent<BoxCollider>().enabled);
+
+        Engine.Run(7.8f);
+        Assert.Equal(1, customers.childCount);
+        Engine.Run(2.2f);
+        Assert.Equal(2, customers.childCount);
+        var second = customers.GetChild(1);
+        Assert.Equal("CustomerA" + cook.ShopedIndexs1[0] + "(Clone)", second.name);
+        Engine.Run(2.1f);
+        Assert.Equal(2.46f, second.position.x, 3);
+        Assert.True(second.GetChild(0).gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void WithoutTheMapsFlagNoSecondCustomerComes()
+    {
+        Kit.Fresh();
+        Kit.Level();
+        Engine.Run(14);
+        Assert.Equal(1, Kit.Find("ChracObjs").transform.childCount);
+    }
+}
