@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
+using Object = UnityEngine.Object;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -147,6 +148,10 @@ public static class Kit
         layers[3].SetActive(false);
         pizza.GetComponent<pizaaScript>().Ingredients = layers;
         cook.PizzaBasee = pizza;
+        // The table's toppings and sauce bottles.
+        foreach (var prefab in new[] { cook.Salad, cook.Cheseee, cook.tomatosss, cook.Piyasss, cook.Cucumbersss, cook.Peporoni, cook.Olive,
+                     cook.KetchupBottle, cook.YellowBottle, cook.WhiteSauceBottle })
+            Object.Instantiate(prefab);
         Make("ChracObjs", 0, 0);
         var sounds = Make("Sounds", 0, 9);
         for (int i = 0; i < 8; i++) Make("Cheer" + i, 0, 0, sounds.transform, typeof(AudioSource));

@@ -115,7 +115,7 @@ public class CollsionOrder1 : MonoBehaviour
     }
     public void DoneBar()
     {
-        if (GameManager.Instance.SatisifiedCustomers >= 3)
+        if (GameManager.Instance.SatisifiedCustomers >= 5)
         {
             this.gameObject.tag = "Untagged";
             Destroy(this.gameObject.GetComponent<BoxCollider>());

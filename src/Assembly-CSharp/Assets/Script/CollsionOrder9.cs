@@ -13,13 +13,13 @@ public class CollsionOrder9 : MonoBehaviour {
         {
             this.gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).transform.tag ="Untagged";
             GameManager.Instance.CheckOrderA = true;
-            if (this.gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).transform.tag=="Pizza1" || this.gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).transform.tag == "Pizza3")
+            if (other.transform.tag=="Pizza1" || other.transform.tag == "Pizza3")
             {
                 GameManager.Instance.PizzaCheck = false;
                 FindObjectOfType<CookingScript>().KetchupInst();
                 
             }
-            if (this.gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).transform.tag == "Pizza2")
+            if (other.transform.tag == "Pizza2")
             {
                 GameManager.Instance.PizzaCheck = false;
                 FindObjectOfType<CookingScript>().YellowInst();

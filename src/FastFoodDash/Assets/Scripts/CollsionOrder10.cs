@@ -282,7 +282,7 @@ public class CollsionOrder10 : MonoBehaviour
 
 	public void DoneBar()
 	{
-		if (GameManager.Instance.SatisifiedCustomers >= 3)
+		if (GameManager.Instance.SatisifiedCustomers >= 30)
 		{
 			base.gameObject.tag = "Untagged";
 			Destroy(base.gameObject.GetComponent<BoxCollider>());

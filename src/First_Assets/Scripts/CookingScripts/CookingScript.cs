@@ -442,7 +442,7 @@ public class CookingScript : MonoBehaviour {
     }
 
     public void instCucumber() {
-        var myReceiver = Instantiate(Piyasss);
+        var myReceiver = Instantiate(Cucumbersss);
     }
 
     private void Pizainst() {

@@ -318,7 +318,7 @@ public class CollsionOrder10A : MonoBehaviour
 
 	public void DoneBar()
 	{
-		if (GameManager.Instance.SatisifiedCustomers >= 3)
+		if (GameManager.Instance.SatisifiedCustomers >= 30)
 		{
 
 
