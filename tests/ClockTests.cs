@@ -8,9 +8,9 @@ public class ClockTests
     public void TheClockCountsDownAndAtZeroTheLevelIsOver()
     {
         Kit.Fresh();
-        var cook = Kit.Level(new Kit.Spec { Seconds = 3 });
+        var cook = Scene.Level(new Scene.Spec { Seconds = 3 });
         Engine.Step();
-        var text = Kit.Find("TimeText").GetComponent<Text>();
+        var text = GameObject.Find("TimeText").GetComponent<Text>();
         Assert.Equal("3", text.text);
         Engine.Run(1);
         Assert.Equal("2", text.text);
@@ -20,19 +20,19 @@ public class ClockTests
         Assert.Equal("0", text.text);
         Assert.True(cook.End.activeSelf);
         Assert.True(GameManager.Instance.Stopped);
-        Assert.Null(Kit.Find("ChracObjs"));
-        Assert.True(Kit.Find("LevelCoin").GetComponent<Text>().enabled);
+        Assert.Null(GameObject.Find("ChracObjs"));
+        Assert.True(GameObject.Find("LevelCoin").GetComponent<Text>().enabled);
         Assert.Equal("0", cook.NumberCust.text);
-        Assert.False(Kit.Find("Filled1").GetComponent<SpriteRenderer>().enabled);
+        Assert.False(GameObject.Find("Filled1").GetComponent<SpriteRenderer>().enabled);
     }
 
     [Fact]
     public void ADestroyedClockStops()
     {
         Kit.Fresh();
-        var cook = Kit.Level(new Kit.Spec { Seconds = 3 });
+        var cook = Scene.Level(new Scene.Spec { Seconds = 3 });
         Engine.Run(1.1f);
-        Object.Destroy(Kit.Find("TimeText").GetComponent<Timer>());
+        Object.Destroy(GameObject.Find("TimeText").GetComponent<Timer>());
         Engine.Run(4);
         Assert.Equal(2, GameManager.Instance.TimeCount);
         Assert.False(cook.End.activeSelf);

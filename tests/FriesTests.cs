@@ -7,11 +7,11 @@ public class FriesTests
     public void FriesAreDoneAfterTheirTimeAndShowTheCarriedSpriteWhileHeld()
     {
         Kit.Fresh();
-        Kit.Level();
+        Scene.Level();
         Engine.Step();
-        Kit.Click(Kit.Find("Item1"));
-        var fries = Kit.Find("Fries(Clone)");
-        Assert.False(Kit.Find("Item1").GetComponent<tk2dButton>().enabled);
+        Scene.Click(GameObject.Find("Item1"));
+        var fries = GameObject.Find("Fries(Clone)");
+        Assert.False(GameObject.Find("Item1").GetComponent<tk2dButton>().enabled);
         Engine.Run(6.8f);
         Assert.Equal("Untagged", fries.tag);
         Engine.Run(0.2f);

@@ -11,7 +11,7 @@ public class LevelStartTests
         PlayerPrefs.SetInt("CoinAdd", 40);
         PlayerPrefs.SetInt("Customer", 2);
         PlayerPrefs.SetInt("Pet", 1);
-        var cook = Kit.Level(new Kit.Spec { OrderA = typeof(CollsionOrder4A), BubbleA = c => Kit.Add(c, typeof(BurgerOrder)) });
+        var cook = Scene.Level(new Scene.Spec { OrderA = typeof(CollsionOrder4A), BubbleA = c => Scene.Add(c, typeof(BurgerOrder)) });
         GameManager.Instance.checkDoubleChracter = true;
         Engine.Step();
 
@@ -21,7 +21,7 @@ public class LevelStartTests
         Assert.Equal(7, GameManager.Instance.Friesint);
         Assert.Equal(new[] { 0, 1, 2, 3 }, cook.ShopedIndexs.OrderBy(i => i));
         Assert.Equal(new[] { 0, 1, 2, 3 }, cook.ShopedIndexs1.OrderBy(i => i));
-        var customers = Kit.Find("ChracObjs").transform;
+        var customers = GameObject.Find("ChracObjs").transform;
         Assert.Equal(1, customers.childCount);
         var first = customers.GetChild(0);
         Assert.Equal("Customer" + cook.ShopedIndexs[0] + "(Clone)", first.name);
@@ -51,8 +51,8 @@ public class LevelStartTests
     public void WithoutTheMapsFlagNoSecondCustomerComes()
     {
         Kit.Fresh();
-        Kit.Level();
+        Scene.Level();
         Engine.Run(14);
-        Assert.Equal(1, Kit.Find("ChracObjs").transform.childCount);
+        Assert.Equal(1, GameObject.Find("ChracObjs").transform.childCount);
     }
 }

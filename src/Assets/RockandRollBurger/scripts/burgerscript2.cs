@@ -28,6 +28,7 @@ public class burgerscript2 : MonoBehaviour
 			other.transform.parent = gameObject.transform;
 			other.transform.DOLocalMove(new Vector2(-0.018f, 0.086f), 0f);
 
+			GameObject.Find("Ingre12").GetComponent<tk2dButton>().enabled = true;
 			gameObject.tag = "BurgurDone";
 			GameObject.Find("Hand2").GetComponent<Animator>().enabled = false;
 			GameObject.Find("Hand2").GetComponent<SpriteRenderer>().enabled = false;
