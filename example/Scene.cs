@@ -20,6 +20,7 @@ public static class Scene
         public Action<GameObject> Bubble = c => Add(c, typeof(BurgerOrder));
         public Action<GameObject> BubbleA;
         public int Seconds = 120;
+        public string Home = "H";
     }
 
     public static Sprite[] Sprites(string name, int count)
@@ -55,9 +56,9 @@ public static class Scene
         return Engine.Asset(go);
     }
 
-    static GameObject Button(string name, float x, GameObject target, string message)
+    static GameObject Button(string name, float x, GameObject target, string message, float y = -4.5f)
     {
-        var go = Make(name, x, -4.5f, null, typeof(BoxCollider));
+        var go = Make(name, x, y, null, typeof(BoxCollider));
         go.GetComponent<BoxCollider>().size = new Vector3(0.8f, 0.8f, 1);
         var button = go.AddComponent<tk2dButton>();
         button.targetObject = target;
@@ -148,8 +149,8 @@ public static class Scene
         for (int i = 0; i < 8; i++) Make("Cheer" + i, 0, 0, sounds.transform, typeof(AudioSource));
         Make("CoinsTaken", 0, 7, null, typeof(Animator)).GetComponent<Animator>().enabled = false;
         cook.End = Make("End", 0, 12);
-        Make("Again", -1, 0, cook.End.transform, typeof(BoxCollider)).AddComponent<tk2dButton>().targetObject = game;
-        cook.End.transform.GetChild(0).GetComponent<tk2dButton>().messageName = "Again";
+        Button("Again", -1, game, "Again", 12).transform.parent = cook.End.transform;
+        Button("Home", 1, game, spec.Home, 12).transform.parent = cook.End.transform;
         cook.End.SetActive(false);
         for (int i = 1; i <= 3; i++) Make("Filled" + i, i, 11, null, typeof(SpriteRenderer)).GetComponent<SpriteRenderer>().enabled = false;
         foreach (var hand in new[] { "Hand", "Hand1", "Hand2", "Hand4" }) Make(hand, 0, 7, null, typeof(Animator), typeof(SpriteRenderer));

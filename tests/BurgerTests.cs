@@ -40,6 +40,7 @@ public class BurgerTests
         Assert.Null(patty.GetComponent<Drag>());
         Assert.Null(patty.GetComponent<pettyScript>());
         Assert.True(GameObject.Find("Hand4").GetComponent<SpriteRenderer>().enabled);
+        Assert.True(GameObject.Find("Ingre12").GetComponent<tk2dButton>().enabled);
         Assert.Equal(-0.018f, patty.transform.localPosition.x, 3);
     }
 
