@@ -10,8 +10,8 @@ public static class Scene
     public static readonly string[] Faces = { "Face", "Face1", "Face4", "Chrac3" };
     public static readonly string[] FacesA = { "FaceA", "FaceA1", "FaceA4", "ChracA3" };
     static readonly string[] Bars = { "Bar", "Bar1", "Bar4", "Bar2" };
-    static readonly Type[] BarScripts = { typeof(barcollision), typeof(barcollision1), typeof(barcollision3), typeof(barcollision2) };
-    static readonly Type[] BarScriptsA = { typeof(barcollisionA), typeof(barcollision1A), typeof(barcollision3A), typeof(barcollision2A) };
+    public static readonly Type[] BarScripts = { typeof(barcollision), typeof(barcollision1), typeof(barcollision3), typeof(barcollision2) };
+    public static readonly Type[] BarScriptsA = { typeof(barcollisionA), typeof(barcollision1A), typeof(barcollision3A), typeof(barcollision2A) };
 
     public class Spec
     {
@@ -126,8 +126,8 @@ public static class Scene
         cook.Peporoni = Item("Pep", "Pep", 3.5f, -3.5f);
         cook.Olive = Item("Olive", "Olive", 4.5f, -3.5f);
         cook.Chipass = Item("Fries", "Untagged", 4, -2, typeof(friesscript));
-        cook.Drinksss = Item("Drink", "Drink", 0, 0);
-        cook.Icecreamssss = Item("IceCream", "IceCream", 0, 0);
+        cook.Drinksss = Item("Drink", "Drink", -6, 0.6f);
+        cook.Icecreamssss = Item("IceCream", "IceCream", -7.5f, 0.6f);
         cook.KetchupBottle = Bottle("KetchupBottle", "Ketchup", 7);
         cook.YellowBottle = Bottle("YellowBottle", "YSouce", 8);
         cook.WhiteSauceBottle = Bottle("WhiteBottle", "Wsouce", 9);
@@ -166,8 +166,13 @@ public static class Scene
         Button("Item5", -4, game, "Pizainst");
         var bin = Make("Bin", -4.27f, -1.82f, null, typeof(SpriteRenderer), typeof(BoxCollider));
         Add(bin, typeof(bincol));
-        Make("SoftDrinks", -6, 1, null, typeof(BoxCollider)).GetComponent<BoxCollider>().enabled = false;
-        Make("Icecream", -7.5f, 1, null, typeof(BoxCollider)).GetComponent<BoxCollider>().enabled = false;
+        // The drink and ice-cream machines, each holding one.
+        var drinks = Make("SoftDrinks", -6, 1, null, typeof(BoxCollider));
+        drinks.GetComponent<BoxCollider>().enabled = false;
+        Object.Instantiate(cook.Drinksss).transform.parent = drinks.transform;
+        var icecream = Make("Icecream", -7.5f, 1, null, typeof(BoxCollider));
+        icecream.GetComponent<BoxCollider>().enabled = false;
+        Object.Instantiate(cook.Icecreamssss).transform.parent = icecream.transform;
         return cook;
     }
 

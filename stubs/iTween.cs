@@ -16,10 +16,15 @@ public class iTween : Motion
     readonly Action<Transform, Vector3> write;
     readonly Hashtable args;
     readonly bool by;
+    readonly string kind;
     Vector3[] points;
 
-    iTween(GameObject target, Hashtable args, Func<Transform, Vector3> read, Action<Transform, Vector3> write, bool by)
+    // A new tween of a kind stops the one of the same kind that the object has, as iTween does.
+    iTween(GameObject target, Hashtable args, Func<Transform, Vector3> read, Action<Transform, Vector3> write, bool by,
+        [System.Runtime.CompilerServices.CallerMemberName] string kind = "")
     {
+        Engine.motions.RemoveAll(m => m is iTween t && t.target == target.transform && t.kind == kind);
+        this.kind = kind;
         this.target = target.transform;
         this.args = args;
         this.read = read;

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -75,5 +76,36 @@ public class BurgerTests
         var next = GameObject.Find("Cucumber(Clone)");
         Assert.NotNull(next);
         Assert.Equal("Cucumber", next.tag);
+    }
+
+    public static System.Collections.Generic.IEnumerable<object[]> Combinations()
+    {
+        foreach (var pair in Kit.Toppings) yield return new object[] { pair.Key, pair.Value };
+        yield return new object[] { "BurgurDone4", new[] { "Cheese", "Tomato" } };
+        yield return new object[] { "Untagged", new[] { "Salad", "Cheese" }, false };
+    }
+
+    // burgerscript: the tag follows the patty and the toppings, whatever their order; no patty, no burger.
+    [Theory]
+    [MemberData(nameof(Combinations))]
+    public void TheBurgersTagFollowsItsToppings(string tag, string[] toppings, bool patty = true)
+    {
+        Kit.Fresh();
+        Scene.Level(new Scene.Spec { Bun = typeof(burgerscript) });
+        Engine.Step();
+        GameObject bun;
+        if (patty)
+        {
+            bun = Kit.Burger(System.Linq.Enumerable.Reverse(toppings).ToArray());
+            Assert.True(GameObject.Find("Ingre12").GetComponent<tk2dButton>().enabled);
+        }
+        else
+        {
+            Scene.Click(GameObject.Find("Item4"));
+            bun = GameObject.Find("Bun(Clone)");
+            foreach (var t in toppings) Scene.DragTo(Kit.OnTable(t), bun);
+        }
+        Assert.Equal(tag, bun.tag);
+        Assert.Equal(toppings.Length + (patty ? 2 : 1), bun.transform.childCount);
     }
 }

@@ -6,12 +6,14 @@ public class Timer : MonoBehaviour {
     public int Seconds;
 
     private IEnumerator Start() {
-        GameManager.Instance.TimeCount = Seconds;
-        GetComponent<Text>().text = string.Empty + Seconds;
-        while (GameManager.Instance.TimeCount > 0) {
+        var left = Seconds;
+        GameManager.Instance.TimeCount = left;
+        GetComponent<Text>().text = string.Empty + left;
+        while (left > 0) {
             yield return new WaitForSeconds(1f);
-            GameManager.Instance.TimeCount--;
-            GetComponent<Text>().text = string.Empty + GameManager.Instance.TimeCount;
+            left--;
+            GameManager.Instance.TimeCount = left;
+            GetComponent<Text>().text = string.Empty + left;
         }
 
         Destroy(GameObject.Find("ChracObjs"));

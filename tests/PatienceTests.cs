@@ -1,0 +1,61 @@
+using UnityEngine;
+using Xunit;
+
+public class PatienceTests
+{
+    // Each customer's bar: the pointer entering T1, T2, T3 sets the bar and the customer's face.
+    [Theory]
+    [InlineData(0, false)]
+    [InlineData(1, false)]
+    [InlineData(2, false)]
+    [InlineData(3, false)]
+    [InlineData(0, true)]
+    [InlineData(1, true)]
+    [InlineData(2, true)]
+    [InlineData(3, true)]
+    public void TheBarsPointerSetsTheBarAndTheFace(int k, bool second)
+    {
+        CookingScript cook = null;
+        for (int seed = 1; cook == null || (second ? cook.ShopedIndexs1[0] : cook.ShopedIndexs[0]) != k; seed++)
+        {
+            Kit.Fresh(seed);
+            cook = Scene.Level(new Scene.Spec { OrderA = typeof(CollsionOrder4A), BubbleA = c => Scene.Add(c, typeof(BurgerOrder)) });
+            GameManager.Instance.checkDoubleChracter = second;
+            Engine.Step();
+        }
+        var customer = Kit.Customer(second ? 2.46f : -3).transform;
+        var bar = customer.GetChild(2);
+        var pointer = customer.GetChild(3);
+        var script = (second ? Scene.BarScriptsA : Scene.BarScripts)[k].Name;
+        var face = customer.GetChild(1).GetComponent<SpriteRenderer>();
+        for (int t = 0; t < 3; t++)
+        {
+            pointer.position = bar.GetChild(t).position;
+            Engine.Step();
+            Assert.Equal(script + ".BARSS" + t, GameObject.Find(bar.name).GetComponent<SpriteRenderer>().sprite.name);
+            Assert.Equal(t == 0 ? null : script + ".ChangeFacee" + (t - 1), face.sprite?.name);
+        }
+    }
+
+    [Theory]
+    [InlineData(0, true)]
+    [InlineData(3, false)]
+    public void OutOfPatienceTheCustomerLeavesAndTheNextComesUntilTheTargetIsMet(int served, bool next)
+    {
+        Kit.Fresh();
+        Scene.Level();
+        var customer = Kit.Customer();
+        Scene.Click(GameObject.Find("Item4"));
+        GameManager.Instance.SatisifiedCustomers = served;
+        customer.SendMessage("DoneBar");
+        Engine.Step();
+        Assert.Equal("Untagged", customer.tag);
+        Assert.Null(customer.GetComponent<BoxCollider>());
+        Assert.Equal(next, GameObject.Find("Item4").GetComponent<tk2dButton>().enabled);
+        Engine.Run(1);
+        Assert.Equal(-10, customer.transform.position.x, 3);
+        Engine.Run(1);
+        Assert.True(customer == null);
+        Assert.Equal(next ? 1 : 0, GameObject.Find("ChracObjs").transform.childCount);
+    }
+}

@@ -1,0 +1,127 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class ServeTests
+{
+    static bool CheerPlays()
+    {
+        var sounds = GameObject.Find("Sounds").transform;
+        return Enumerable.Range(0, 8).Any(i => sounds.GetChild(i).GetComponent<AudioSource>().isPlaying);
+    }
+
+    [Theory]
+    [InlineData(typeof(CollsionOrder))]
+    [InlineData(typeof(CollsionOrder1))]
+    [InlineData(typeof(CollsionOrder2))]
+    public void TheRightBurgerPaysAndTheCustomerLeavesHappyAndTheNextComes(Type order)
+    {
+        Kit.Fresh();
+        PlayerPrefs.SetInt("CoinAdd", 50);
+        Scene.Level(new Scene.Spec { Order = order });
+        var customer = Kit.Customer();
+        int k = GameManager.Instance.Chracnumber;
+        var burger = Kit.Burger(Kit.Toppings[customer.tag]);
+        Scene.Click(GameObject.Find("Item4"));
+        Assert.False(GameObject.Find("Item4").GetComponent<tk2dButton>().enabled);
+
+        Scene.DragTo(burger, customer);
+        Assert.Null(GameObject.Find("Bun(Clone)"));
+        Assert.True(GameObject.Find("CoinsTaken").GetComponent<Animator>().enabled);
+        Assert.True(CheerPlays());
+        Assert.InRange(PlayerPrefs.GetInt("CoinAdd"), 58, 64);
+        Assert.Equal(PlayerPrefs.GetInt("CoinAdd") - 50, PlayerPrefs.GetInt("LevelC"));
+        Assert.Equal(1, GameManager.Instance.SatisifiedCustomers);
+        Assert.Equal(1, PlayerPrefs.GetInt("Customer"));
+        Assert.Equal(Scene.BarScripts[k].Name + ".ChangeFacee2", GameObject.Find(Scene.Faces[k]).GetComponent<SpriteRenderer>().sprite.name);
+        Assert.Null(customer.GetComponent<BoxCollider>());
+        Assert.Equal(2, GameObject.Find("ChracObjs").transform.childCount);
+        Assert.True(GameObject.Find("Item4").GetComponent<tk2dButton>().enabled);
+        Engine.Run(1.9f);
+        Assert.InRange(customer.transform.position.x, -2.9f, 9.9f);
+        Engine.Run(0.2f);
+        Assert.True(customer == null);
+        var next = Kit.Customer();
+        Assert.Equal("Customer" + GameManager.Instance.Chracnumber + "(Clone)", next.name);
+    }
+
+    [Fact]
+    public void AWrongItemChangesNothing()
+    {
+        Kit.Fresh();
+        Scene.Level();
+        var customer = Kit.Customer();
+        var burger = Kit.Burger(customer.tag == "BurgurDone" ? new[] { "Salad" } : new string[0]);
+        Scene.DragTo(burger, customer);
+        Assert.Equal(0, PlayerPrefs.GetInt("CoinAdd"));
+        Assert.Equal(0, GameManager.Instance.SatisifiedCustomers);
+        Assert.False(CheerPlays());
+        Assert.True(customer.GetComponent<BoxCollider>().enabled);
+        Assert.True(customer.transform.GetChild(0).gameObject.activeSelf);
+        Assert.Equal(0, burger.transform.position.x, 3);
+    }
+
+    static Scene.Spec TwoItems(Type first, Type second, string item)
+    {
+        Action<GameObject> bubble = c =>
+        {
+            Scene.Add(c.transform.GetChild(0).GetChild(0).gameObject, typeof(BurgerOrder));
+            c.transform.GetChild(0).GetChild(1).tag = item;
+        };
+        return new Scene.Spec { Order = first, OrderA = second, Bubble = bubble, BubbleA = bubble };
+    }
+
+    [Fact]
+    public void EachItemOfATwoItemOrderIsStruckOffAndFriesGiveTheirButtonBack()
+    {
+        Kit.Fresh();
+        Scene.Level(TwoItems(typeof(CollsionOrder6), typeof(CollsionOrder6A), "Chipass"));
+        var customer = Kit.Customer();
+        var orders = customer.transform.GetChild(0);
+        var friesOrder = orders.GetChild(1).GetComponent<SpriteRenderer>();
+        Scene.Click(GameObject.Find("Item1"));
+        var burger = Kit.Burger(Kit.Toppings[orders.GetChild(0).tag]);
+        Scene.DragTo(burger, customer);
+        Assert.False(orders.GetChild(0).GetComponent<SpriteRenderer>().enabled);
+        Assert.Equal(0, GameManager.Instance.SatisifiedCustomers);
+        Assert.False(GameObject.Find("Item1").GetComponent<tk2dButton>().enabled);
+
+        Engine.Run(3);
+        Scene.DragTo(GameObject.Find("Fries(Clone)"), customer);
+        Assert.False(friesOrder.enabled);
+        Assert.Equal(1, GameManager.Instance.SatisifiedCustomers);
+        Assert.True(GameObject.Find("Item1").GetComponent<tk2dButton>().enabled);
+        Assert.True(CheerPlays());
+        Assert.Null(customer.GetComponent<BoxCollider>());
+    }
+
+    // The first and the second customer each pay once, when both of their items are in.
+    [Theory]
+    [InlineData(typeof(CollsionOrder3), false)]
+    [InlineData(typeof(CollsionOrder5A), true)]
+    public void ATwoItemOrderPaysOnlyOnceBothItemsAreIn(Type script, bool second)
+    {
+        Kit.Fresh();
+        Scene.Level(second ? TwoItems(typeof(CollsionOrder4), script, "Drink") : TwoItems(script, null, "Drink"));
+        GameManager.Instance.checkDoubleChracter = second;
+        GameManager.Instance.drinkCehck = GameManager.Instance.drinkCehckA = true;
+        var customer = Kit.Customer(second ? 2.46f : -3);
+        var orders = customer.transform.GetChild(0);
+
+        var drink = GameObject.Find("Drink(Clone)");
+        Scene.DragTo(drink, customer);
+        Assert.True(drink == null);
+        Assert.Equal(0, GameManager.Instance.SatisifiedCustomers);
+        Assert.Equal(0, PlayerPrefs.GetInt("CoinAdd"));
+        Assert.NotNull(GameObject.Find("Drink(Clone)"));
+        Assert.True(GameObject.Find("SoftDrinks").GetComponent<BoxCollider>().enabled);
+
+        var burger = Kit.Burger(Kit.Toppings[orders.GetChild(0).tag]);
+        Scene.DragTo(burger, customer);
+        Assert.Equal(1, GameManager.Instance.SatisifiedCustomers);
+        Assert.InRange(PlayerPrefs.GetInt("CoinAdd"), 8, 14);
+        Assert.Null(customer.GetComponent<BoxCollider>());
+        Assert.NotSame(customer, Kit.Customer(second ? 2.46f : -3));
+    }
+}
