@@ -5,7 +5,7 @@ using UnityEngine;
 
 namespace DG.Tweening
 {
-    public enum Ease { Linear, InQuad, InSine }
+    public enum Ease { InQuad, InSine }
 
     public sealed class Tweener : Motion
     {
