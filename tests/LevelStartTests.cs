@@ -55,4 +55,23 @@ public class LevelStartTests
         Engine.Run(14);
         Assert.Equal(1, GameObject.Find("ChracObjs").transform.childCount);
     }
+
+    [Fact]
+    public void CookingScript1SendsTwoCustomersAtOnce()
+    {
+        Kit.Fresh();
+        PlayerPrefs.SetInt("Customer", 2);
+        var cook = Scene.Level();
+        cook.enabled = false;
+        var start = cook.gameObject.AddComponent<CookingScript1>();
+        start.Chrac = cook.Chrac;
+        Engine.Run(2.1f);
+        var customers = GameObject.Find("ChracObjs").transform;
+        Assert.Equal(2, customers.childCount);
+        Assert.Equal(-3, customers.GetChild(0).position.x, 3);
+        Assert.Equal(2.46f, customers.GetChild(1).position.x, 3);
+        Assert.True(customers.GetChild(1).GetComponent<BoxCollider>().enabled);
+        Assert.Equal(new[] { 0, 1, 2, 3 }, start.ShopedIndexs1.OrderBy(i => i));
+        Assert.Equal(0, PlayerPrefs.GetInt("Customer"));
+    }
 }
