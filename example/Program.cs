@@ -6,27 +6,19 @@ using Object = UnityEngine.Object;
 // and plays it as a player would, with the mouse, until the End panel shows.
 public static class Program
 {
-    static CookingScript cook;
-
     public static int Main()
     {
         Engine.AddLevel(1, () => Scene.Level(new Scene.Spec { Seconds = 120 }));
         Engine.LoadLevel(1);
-        cook = Object.FindObjectOfType<CookingScript>();
+        var cook = Object.FindObjectOfType<CookingScript>();
         bool binned = false;
         while (!cook.End.activeSelf && Time.time < 300)
         {
-            var customer = WaitForCustomer();
+            var customer = Scene.Customer();
             string order = customer.GetComponent<SpriteRenderer>().sprite.name;
             Console.WriteLine("Player: the customer orders " + order);
-            Scene.Click(GameObject.Find("Item4"));
-            Scene.Click(GameObject.Find("Ingre12"));
-            var patty = GameObject.Find("Patty(Clone)");
-            while (patty.tag != "Petty1") Engine.Step();
-            Scene.DragTo(cook.pettyinst.transform.position, cook.Burger.transform.position);
-            if (order.EndsWith("1")) Scene.DragTo(cook.Salad.transform.position, cook.Burger.transform.position);
-            if (order.EndsWith("2")) Scene.DragTo(cook.Cheseee.transform.position, cook.Burger.transform.position);
-            Scene.DragTo(cook.Burger.transform.position, customer.transform.position);
+            var burger = Scene.Burger(order.EndsWith("1") ? new[] { "Salad" } : order.EndsWith("2") ? new[] { "Cheese" } : new string[0]);
+            Scene.DragTo(burger, customer);
             if (!binned && !cook.End.activeSelf)
             {
                 binned = true;
@@ -37,27 +29,10 @@ public static class Program
             }
         }
 
-        int stars = 0;
-        for (int i = 1; i <= 3; i++) if (GameObject.Find("Filled" + i).GetComponent<SpriteRenderer>().enabled) stars++;
         Console.WriteLine("Coins: " + cook.coinsss.text + " (this level: " + cook.coinsssLevel.text + ")");
         Console.WriteLine("Customers served: " + cook.NumberCust.text);
-        Console.WriteLine("Stars: " + stars);
+        Console.WriteLine("Stars: " + Scene.Stars());
         Console.WriteLine("End panel shows: " + cook.End.activeSelf);
         return cook.End.activeSelf ? 0 : 1;
-    }
-
-    // Waits until a customer has come and shows its order.
-    static GameObject WaitForCustomer()
-    {
-        while (true)
-        {
-            Engine.Step();
-            var customers = GameObject.Find("ChracObjs").transform;
-            for (int i = 0; i < customers.childCount; i++)
-            {
-                var box = customers.GetChild(i).GetComponent<BoxCollider>();
-                if (box != null && box.enabled) return customers.GetChild(i).gameObject;
-            }
-        }
     }
 }

@@ -207,4 +207,52 @@ public static class Scene
     }
 
     public static void DragTo(GameObject item, GameObject target) { DragTo(item.transform.position, target.transform.position); }
+
+    // Makes a burger as a player does: bun, patty, waits for it to cook, toppings on top.
+    public static GameObject Burger(params string[] toppings)
+    {
+        Click(GameObject.Find("Item4"));
+        Click(GameObject.Find("Ingre12"));
+        var bun = GameObject.Find("Bun(Clone)");
+        var patty = GameObject.Find("Patty(Clone)");
+        while (patty.tag != "Petty1") Engine.Step();
+        DragTo(patty, bun);
+        foreach (var t in toppings) DragTo(OnTable(t), bun);
+        return bun;
+    }
+
+    // The one on the table, not one already used.
+    public static GameObject OnTable(string name)
+    {
+        var go = GameObject.Find(name + "(Clone)");
+        while (go != null && go.transform.parent != null)
+        {
+            go.name = "Used";
+            go = GameObject.Find(name + "(Clone)");
+        }
+        return go;
+    }
+
+    // Waits for the customer of a slot (x = -3 first, 2.46 second) to show its order.
+    public static GameObject Customer(float x = -3)
+    {
+        for (int frame = 0; frame < 2000; frame++, Engine.Step())
+        {
+            var customers = GameObject.Find("ChracObjs").transform;
+            for (int i = 0; i < customers.childCount; i++)
+            {
+                var c = customers.GetChild(i);
+                if (c.GetComponent<BoxCollider>() != null && c.GetComponent<BoxCollider>().enabled && Math.Abs(c.position.x - x) < 0.01f)
+                    return c.gameObject;
+            }
+        }
+        return null;
+    }
+
+    public static int Stars()
+    {
+        int stars = 0;
+        for (int i = 1; i <= 3; i++) if (GameObject.Find("Filled" + i).GetComponent<SpriteRenderer>().enabled) stars++;
+        return stars;
+    }
 }

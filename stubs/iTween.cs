@@ -18,6 +18,7 @@ public class iTween : Motion
     readonly bool by;
     readonly string kind;
     Vector3[] points;
+    float[] lengths; // along the points, from the start
 
     // A new tween of a kind stops the one of the same kind that the object has, as iTween does.
     iTween(GameObject target, Hashtable args, Func<Transform, Vector3> read, Action<Transform, Vector3> write, bool by,
@@ -82,16 +83,14 @@ public class iTween : Motion
         else if (args["position"] is Vector3 p) points = new[] { start, p };
         else if (by) points = new[] { start, start + new Vector3(Axis(args, "x", 0), Axis(args, "y", 0), Axis(args, "z", 0)) * 360 };
         else points = new[] { start, new Vector3(Axis(args, "x", start.x), Axis(args, "y", start.y), Axis(args, "z", start.z)) };
-        float length = 0;
-        for (int i = 1; i < points.Length; i++) length += Vector3.Distance(points[i - 1], points[i]);
-        if (args.ContainsKey("speed")) duration = length / Convert.ToSingle(args["speed"]);
+        lengths = new float[points.Length];
+        for (int i = 1; i < points.Length; i++) lengths[i] = lengths[i - 1] + Vector3.Distance(points[i - 1], points[i]);
+        if (args.ContainsKey("speed")) duration = lengths[points.Length - 1] / Convert.ToSingle(args["speed"]);
     }
 
     // Along the points, by length.
     internal override void Apply(float k)
     {
-        var lengths = new float[points.Length];
-        for (int i = 1; i < points.Length; i++) lengths[i] = lengths[i - 1] + Vector3.Distance(points[i - 1], points[i]);
         float at = k * lengths[points.Length - 1];
         for (int i = 1; i < points.Length; i++)
             if (at <= lengths[i] || i == points.Length - 1)
@@ -100,7 +99,6 @@ public class iTween : Motion
                 write(target, Vector3.Lerp(points[i - 1], points[i], part <= 0 ? 1 : (at - lengths[i - 1]) / part));
                 return;
             }
-        write(target, points[points.Length - 1]);
     }
 }
 

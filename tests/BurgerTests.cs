@@ -4,11 +4,10 @@ using Xunit;
 
 public class BurgerTests
 {
-    static CookingScript Start()
+    static void Start(Scene.Spec spec = null)
     {
-        var cook = Scene.Level();
+        Scene.Level(spec);
         Engine.Step();
-        return cook;
     }
 
     [Fact]
@@ -91,19 +90,18 @@ public class BurgerTests
     public void TheBurgersTagFollowsItsToppings(string tag, string[] toppings, bool patty = true)
     {
         Kit.Fresh();
-        Scene.Level(new Scene.Spec { Bun = typeof(burgerscript) });
-        Engine.Step();
+        Start(new Scene.Spec { Bun = typeof(burgerscript) });
         GameObject bun;
         if (patty)
         {
-            bun = Kit.Burger(System.Linq.Enumerable.Reverse(toppings).ToArray());
+            bun = Scene.Burger(System.Linq.Enumerable.Reverse(toppings).ToArray());
             Assert.True(GameObject.Find("Ingre12").GetComponent<tk2dButton>().enabled);
         }
         else
         {
             Scene.Click(GameObject.Find("Item4"));
             bun = GameObject.Find("Bun(Clone)");
-            foreach (var t in toppings) Scene.DragTo(Kit.OnTable(t), bun);
+            foreach (var t in toppings) Scene.DragTo(Scene.OnTable(t), bun);
         }
         Assert.Equal(tag, bun.tag);
         Assert.Equal(toppings.Length + (patty ? 2 : 1), bun.transform.childCount);

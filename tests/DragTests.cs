@@ -9,7 +9,7 @@ public class DragTests
         Kit.Fresh();
         Scene.Level();
         Engine.Step();
-        var burger = Kit.Burger();
+        var burger = Scene.Burger();
         var glow = burger.transform.GetChild(0).GetComponent<SpriteRenderer>();
         Assert.False(glow.enabled);
 

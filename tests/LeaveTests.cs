@@ -34,7 +34,7 @@ public class LeaveTests
         Kit.Fresh();
         Engine.AddLevel(1, () => Scene.Level());
         Engine.LoadLevel(1);
-        var first = Kit.Customer();
+        var first = Scene.Customer();
         GameManager.Instance.SatisifiedCustomers = 2;
         GameManager.Instance.RandomValcounter = 2;
         GameManager.Instance.CheckOrderA = true;
@@ -44,7 +44,7 @@ public class LeaveTests
         Assert.True(cooking == null && first == null);
         Assert.Equal(1, Application.loadedLevel);
         AssertCountersReset();
-        Assert.NotNull(Kit.Customer());
+        Assert.NotNull(Scene.Customer());
     }
 
     [Fact]

@@ -5,6 +5,15 @@ using Xunit;
 
 public class OrderTests
 {
+    // An order started as a customer's prefab starts it.
+    static GameObject Started(Type script)
+    {
+        var order = Scene.Make("Order", 0, 0, null, typeof(SpriteRenderer));
+        Scene.Add(order, script);
+        Engine.Step();
+        return order;
+    }
+
     // Each order script, started again and again: the tag always matches the sprite it shows.
     [Theory]
     [InlineData(typeof(BurgerOrder), 3)]
@@ -24,9 +33,7 @@ public class OrderTests
         var seen = new HashSet<string>();
         for (int i = 0; i < 200; i++)
         {
-            var order = Scene.Make("Order", 0, 0, null, typeof(SpriteRenderer));
-            Scene.Add(order, script);
-            Engine.Step();
+            var order = Started(script);
             int a = int.Parse(order.GetComponent<SpriteRenderer>().sprite.name.Substring(script.Name.Length + ".Burgersss".Length));
             Assert.Equal(a == 0 ? "BurgurDone" : "BurgurDone" + a, order.tag);
             seen.Add(order.tag);
@@ -45,9 +52,7 @@ public class OrderTests
         var seen = new SortedSet<string>();
         for (int i = 0; i < 50; i++)
         {
-            var order = Scene.Make("Order", 0, 0, null, typeof(SpriteRenderer));
-            Scene.Add(order, script);
-            Engine.Step();
+            var order = Started(script);
             seen.Add(order.GetComponent<SpriteRenderer>().sprite.name.Substring(script.Name.Length + 1) + "=" + order.tag);
             UnityEngine.Object.Destroy(order);
         }

@@ -23,7 +23,7 @@ public class PatienceTests
             GameManager.Instance.checkDoubleChracter = second;
             Engine.Step();
         }
-        var customer = Kit.Customer(second ? 2.46f : -3).transform;
+        var customer = Scene.Customer(second ? 2.46f : -3).transform;
         var bar = customer.GetChild(2);
         var pointer = customer.GetChild(3);
         var script = (second ? Scene.BarScriptsA : Scene.BarScripts)[k].Name;
@@ -44,7 +44,7 @@ public class PatienceTests
     {
         Kit.Fresh();
         Scene.Level();
-        var customer = Kit.Customer();
+        var customer = Scene.Customer();
         Scene.Click(GameObject.Find("Item4"));
         GameManager.Instance.SatisifiedCustomers = served;
         customer.SendMessage("DoneBar");

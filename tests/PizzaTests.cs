@@ -36,7 +36,7 @@ public class PizzaTests
         Assert.Same(pizza.transform, pep.transform.parent);
         Assert.False(pep.GetComponent<SpriteRenderer>().enabled);
         Assert.True(pizza.transform.GetChild(3).gameObject.activeSelf);
-        Assert.NotNull(Kit.OnTable("Pep"));
+        Assert.NotNull(Scene.OnTable("Pep"));
         Assert.Equal("Pizza1", pizza.tag);
     }
 

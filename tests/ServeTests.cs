@@ -20,9 +20,9 @@ public class ServeTests
         Kit.Fresh();
         PlayerPrefs.SetInt("CoinAdd", 50);
         Scene.Level(new Scene.Spec { Order = order });
-        var customer = Kit.Customer();
+        var customer = Scene.Customer();
         int k = GameManager.Instance.Chracnumber;
-        var burger = Kit.Burger(Kit.Toppings[customer.tag]);
+        var burger = Scene.Burger(Kit.Toppings[customer.tag]);
         Scene.Click(GameObject.Find("Item4"));
         Assert.False(GameObject.Find("Item4").GetComponent<tk2dButton>().enabled);
 
@@ -42,7 +42,7 @@ public class ServeTests
         Assert.InRange(customer.transform.position.x, -2.9f, 9.9f);
         Engine.Run(0.2f);
         Assert.True(customer == null);
-        var next = Kit.Customer();
+        var next = Scene.Customer();
         Assert.Equal("Customer" + GameManager.Instance.Chracnumber + "(Clone)", next.name);
     }
 
@@ -51,8 +51,8 @@ public class ServeTests
     {
         Kit.Fresh();
         Scene.Level();
-        var customer = Kit.Customer();
-        var burger = Kit.Burger(customer.tag == "BurgurDone" ? new[] { "Salad" } : new string[0]);
+        var customer = Scene.Customer();
+        var burger = Scene.Burger(customer.tag == "BurgurDone" ? new[] { "Salad" } : new string[0]);
         Scene.DragTo(burger, customer);
         Assert.Equal(0, PlayerPrefs.GetInt("CoinAdd"));
         Assert.Equal(0, GameManager.Instance.SatisifiedCustomers);
@@ -77,11 +77,11 @@ public class ServeTests
     {
         Kit.Fresh();
         Scene.Level(TwoItems(typeof(CollsionOrder6), typeof(CollsionOrder6A), "Chipass"));
-        var customer = Kit.Customer();
+        var customer = Scene.Customer();
         var orders = customer.transform.GetChild(0);
         var friesOrder = orders.GetChild(1).GetComponent<SpriteRenderer>();
         Scene.Click(GameObject.Find("Item1"));
-        var burger = Kit.Burger(Kit.Toppings[orders.GetChild(0).tag]);
+        var burger = Scene.Burger(Kit.Toppings[orders.GetChild(0).tag]);
         Scene.DragTo(burger, customer);
         Assert.False(orders.GetChild(0).GetComponent<SpriteRenderer>().enabled);
         Assert.Equal(0, GameManager.Instance.SatisifiedCustomers);
@@ -106,7 +106,7 @@ public class ServeTests
         Scene.Level(second ? TwoItems(typeof(CollsionOrder4), script, "Drink") : TwoItems(script, null, "Drink"));
         GameManager.Instance.checkDoubleChracter = second;
         GameManager.Instance.drinkCehck = GameManager.Instance.drinkCehckA = true;
-        var customer = Kit.Customer(second ? 2.46f : -3);
+        var customer = Scene.Customer(second ? 2.46f : -3);
         var orders = customer.transform.GetChild(0);
 
         var drink = GameObject.Find("Drink(Clone)");
@@ -117,11 +117,11 @@ public class ServeTests
         Assert.NotNull(GameObject.Find("Drink(Clone)"));
         Assert.True(GameObject.Find("SoftDrinks").GetComponent<BoxCollider>().enabled);
 
-        var burger = Kit.Burger(Kit.Toppings[orders.GetChild(0).tag]);
+        var burger = Scene.Burger(Kit.Toppings[orders.GetChild(0).tag]);
         Scene.DragTo(burger, customer);
         Assert.Equal(1, GameManager.Instance.SatisifiedCustomers);
         Assert.InRange(PlayerPrefs.GetInt("CoinAdd"), 8, 14);
         Assert.Null(customer.GetComponent<BoxCollider>());
-        Assert.NotSame(customer, Kit.Customer(second ? 2.46f : -3));
+        Assert.NotSame(customer, Scene.Customer(second ? 2.46f : -3));
     }
 }

@@ -9,8 +9,8 @@ public class WinTests
     {
         Kit.Fresh();
         var cook = Scene.Level(new Scene.Spec { Order = order });
-        var customer = Kit.Customer();
-        var burger = Kit.Burger(Kit.Toppings[customer.tag]);
+        var customer = Scene.Customer();
+        var burger = Scene.Burger(Kit.Toppings[customer.tag]);
         GameManager.Instance.SatisifiedCustomers = target - 1;
         if (timeLeft >= 0)
         {
@@ -35,7 +35,7 @@ public class WinTests
         Assert.Equal("1", cook.NumberCust.text);
         Assert.Equal(PlayerPrefs.GetInt("LevelC").ToString(), cook.coinsssLevel.text);
         Assert.InRange(GameManager.Instance.TimeCount, 100, 115);
-        Assert.Equal(3, Kit.Stars());
+        Assert.Equal(3, Scene.Stars());
         Assert.True(GameObject.Find("particle_1").GetComponent<AudioSource>().isPlaying);
         Assert.True(GameObject.Find("particles_set_1").GetComponent<ParticleSystem>().isPlaying);
         Assert.True(GameObject.Find("last_2 (1)").GetComponent<ParticleSystem>().isPlaying);
@@ -53,6 +53,6 @@ public class WinTests
     public void TheStarsFollowTheTimeLeft(Type order, int target, int timeLeft, int stars)
     {
         ServeTheLast(order, target, timeLeft);
-        Assert.Equal(stars, Kit.Stars());
+        Assert.Equal(stars, Scene.Stars());
     }
 }
