@@ -62,6 +62,11 @@ public class CollsionOrder5A : MonoBehaviour {
                     GameManager.Instance.RandomValcounter = 0;
                     GameManager.Instance.RandomValcounter1 = 0;
                 }
+                if (GameManager.Instance.SatisifiedCustomers == 10)
+                {
+                    GameManager.Instance.RandomValcounter = 0;
+                    GameManager.Instance.RandomValcounter1 = 0;
+                }
                 if (GameManager.Instance.SatisifiedCustomers >= 12)
                 {
                     Destroy(GameObject.Find("TimeText").GetComponent<Timer>());
@@ -166,6 +171,11 @@ public class CollsionOrder5A : MonoBehaviour {
                     GameManager.Instance.RandomValcounter1 = 0;
                 }
                 if (GameManager.Instance.SatisifiedCustomers == 7)
+                {
+                    GameManager.Instance.RandomValcounter = 0;
+                    GameManager.Instance.RandomValcounter1 = 0;
+                }
+                if (GameManager.Instance.SatisifiedCustomers == 10)
                 {
                     GameManager.Instance.RandomValcounter = 0;
                     GameManager.Instance.RandomValcounter1 = 0;

@@ -33,12 +33,12 @@ public class BinTests
     }
 
     [Theory]
-    [InlineData("IceCream", "Icecream", true)]
-    [InlineData("Drink", "SoftDrinks", true)]
-    [InlineData("Pizza1", "KetchupBottle(Clone)", true)]
-    [InlineData("Pizza2", "YellowBottle(Clone)", true)]
-    [InlineData("Pizza3", "KetchupBottle(Clone)", false)]
-    public void TheBinGivesBackWhatTheItemUsed(string kind, string given, bool pulledIn)
+    [InlineData("IceCream", "Icecream")]
+    [InlineData("Drink", "SoftDrinks")]
+    [InlineData("Pizza1", "KetchupBottle(Clone)")]
+    [InlineData("Pizza2", "YellowBottle(Clone)")]
+    [InlineData("Pizza3", "KetchupBottle(Clone)")]
+    public void TheBinGivesBackWhatTheItemUsedAndPullsItIn(string kind, string given)
     {
         Kit.Fresh();
         Scene.Level();
@@ -57,6 +57,6 @@ public class BinTests
         if (given.EndsWith("(Clone)")) Assert.NotNull(GameObject.Find(given));
         else Assert.True(GameObject.Find(given).GetComponent<BoxCollider>().enabled);
         Engine.Run(1.6f);
-        Assert.Equal(pulledIn, item == null);
+        Assert.True(item == null);
     }
 }

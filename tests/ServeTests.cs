@@ -96,18 +96,23 @@ public class ServeTests
         Assert.Null(customer.GetComponent<BoxCollider>());
     }
 
-    // The first and the second customer each pay once, when both of their items are in.
+    // The first and the second customer each pay once, when both of their items are in, and leave
+    // happy; level 10's second customer while no first customer of its kind is in the shop.
     [Theory]
     [InlineData(typeof(CollsionOrder3), false)]
     [InlineData(typeof(CollsionOrder5A), true)]
+    [InlineData(typeof(CollsionOrder10A), true)]
     public void ATwoItemOrderPaysOnlyOnceBothItemsAreIn(Type script, bool second)
     {
         Kit.Fresh();
-        Scene.Level(second ? TwoItems(typeof(CollsionOrder4), script, "Drink") : TwoItems(script, null, "Drink"));
+        var cook = Scene.Level(second ? TwoItems(typeof(CollsionOrder4), script, "Drink") : TwoItems(script, null, "Drink"));
         GameManager.Instance.checkDoubleChracter = second;
         GameManager.Instance.drinkCehck = GameManager.Instance.drinkCehckA = true;
         var customer = Scene.Customer(second ? 2.46f : -3);
+        Assert.NotEqual(cook.ShopedIndexs[0], cook.ShopedIndexs1[0]);
         var orders = customer.transform.GetChild(0);
+        var face = customer.transform.GetChild(1).GetComponent<SpriteRenderer>();
+        int k = second ? GameManager.Instance.Chracnumber1 : GameManager.Instance.Chracnumber;
 
         var drink = GameObject.Find("Drink(Clone)");
         Scene.DragTo(drink, customer);
@@ -121,7 +126,30 @@ public class ServeTests
         Scene.DragTo(burger, customer);
         Assert.Equal(1, GameManager.Instance.SatisifiedCustomers);
         Assert.InRange(PlayerPrefs.GetInt("CoinAdd"), 8, 14);
+        Assert.Equal((second ? Scene.BarScriptsA : Scene.BarScripts)[k].Name + ".ChangeFacee2", face.sprite.name);
         Assert.Null(customer.GetComponent<BoxCollider>());
-        Assert.NotSame(customer, Scene.Customer(second ? 2.46f : -3));
+        Engine.Run(2.1f);
+        Assert.True(customer == null);
+        Assert.NotNull(Scene.Customer(second ? 2.46f : -3));
+    }
+
+    // Level 5 resets its four-customer shuffle at 4, 7 and 10, so customers keep coming to the win at 12.
+    [Fact]
+    public void InLevel5CustomersKeepComingToTheWin()
+    {
+        Kit.Fresh();
+        var spec = TwoItems(typeof(CollsionOrder5), null, "Drink");
+        spec.Seconds = 300;
+        var cook = Scene.Level(spec);
+        for (int served = 1; served <= 12; served++)
+        {
+            var customer = Scene.Customer();
+            GameManager.Instance.drinkCehck = true;
+            // The drink is taken by its lower half, below its machine's collider.
+            Scene.DragTo(GameObject.Find("Drink(Clone)").transform.position + new Vector3(0, -0.3f, 0), customer.transform.position);
+            Scene.DragTo(Scene.Burger(Kit.Toppings[customer.transform.GetChild(0).GetChild(0).tag]), customer);
+            Assert.Equal(served, GameManager.Instance.SatisifiedCustomers);
+        }
+        Assert.True(cook.End.activeSelf);
     }
 }

@@ -41,7 +41,6 @@ public class bincol : MonoBehaviour {
         if (other.tag == "Pizza3")
         {GameObject.Find("Item5").GetComponent<tk2dButton>().enabled = true;
             FindObjectOfType<CookingScript>().KetchupInst(); }
-            else
         {
         Destroy(other.GetComponent<Drag>());
         other.GetComponent<BoxCollider>().enabled = false;

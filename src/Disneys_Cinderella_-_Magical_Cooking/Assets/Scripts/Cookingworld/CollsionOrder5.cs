@@ -67,6 +67,11 @@ public class CollsionOrder5 : MonoBehaviour
                     GameManager.Instance.RandomValcounter = 0;
                     GameManager.Instance.RandomValcounter = 1;
                 }
+                if (GameManager.Instance.SatisifiedCustomers == 10)
+                {
+                    GameManager.Instance.RandomValcounter = 0;
+                    GameManager.Instance.RandomValcounter1 = 0;
+                }
 
                 if(GameManager.Instance.SatisifiedCustomers >= 12)
                 {
@@ -182,6 +187,11 @@ public class CollsionOrder5 : MonoBehaviour
                 }
              
                 if (GameManager.Instance.SatisifiedCustomers == 7)
+                {
+                    GameManager.Instance.RandomValcounter = 0;
+                    GameManager.Instance.RandomValcounter1 = 0;
+                }
+                if (GameManager.Instance.SatisifiedCustomers == 10)
                 {
                     GameManager.Instance.RandomValcounter = 0;
                     GameManager.Instance.RandomValcounter1 = 0;

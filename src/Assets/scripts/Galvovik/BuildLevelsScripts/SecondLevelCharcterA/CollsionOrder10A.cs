@@ -31,17 +31,17 @@ public class CollsionOrder10A : MonoBehaviour
 				switch (GameManager.Instance.Chracnumber1)
 				{
 					case 0:
-						GameObject.Find("Face").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision>().ChangeFacee[2];
+						GameObject.Find("FaceA").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollisionA>().ChangeFacee[2];
 						break;
 					case 1:
-						GameObject.Find("Face1").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision1>().ChangeFacee[2];
+						GameObject.Find("FaceA1").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision1A>().ChangeFacee[2];
 						break;
 					case 2:
-						GameObject.Find("Face4").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision3>().ChangeFacee[2];
+						GameObject.Find("FaceA4").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision3A>().ChangeFacee[2];
 
 						break;
 					case 3:
-						GameObject.Find("Chrac3").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision2>().ChangeFacee[2];
+						GameObject.Find("ChracA3").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision2A>().ChangeFacee[2];
 						break;
 				}
 
@@ -191,17 +191,17 @@ public class CollsionOrder10A : MonoBehaviour
 				switch (GameManager.Instance.Chracnumber1)
 				{
 					case 0:
-						GameObject.Find("Face").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision>().ChangeFacee[2];
+						GameObject.Find("FaceA").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollisionA>().ChangeFacee[2];
 						break;
 					case 1:
-						GameObject.Find("Face1").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision1>().ChangeFacee[2];
+						GameObject.Find("FaceA1").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision1A>().ChangeFacee[2];
 						break;
 					case 2:
-						GameObject.Find("Face4").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision3>().ChangeFacee[2];
+						GameObject.Find("FaceA4").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision3A>().ChangeFacee[2];
 
 						break;
 					case 3:
-						GameObject.Find("Chrac3").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision2>().ChangeFacee[2];
+						GameObject.Find("ChracA3").GetComponent<SpriteRenderer>().sprite = FindObjectOfType<barcollision2A>().ChangeFacee[2];
 						break;
 				}
 
