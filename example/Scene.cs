@@ -12,6 +12,8 @@ public static class Scene
     static readonly string[] Bars = { "Bar", "Bar1", "Bar4", "Bar2" };
     public static readonly Type[] BarScripts = { typeof(barcollision), typeof(barcollision1), typeof(barcollision3), typeof(barcollision2) };
     public static readonly Type[] BarScriptsA = { typeof(barcollisionA), typeof(barcollision1A), typeof(barcollision3A), typeof(barcollision2A) };
+    // The length of a customer's patience clip, from its coming in.
+    public const float Patience = 30;
 
     public class Spec
     {
@@ -88,6 +90,8 @@ public static class Scene
         var pointer = Make("Pointer", -1.5f, y, c.transform, typeof(BoxCollider));
         pointer.GetComponent<BoxCollider>().size = new Vector3(0.2f, 0.2f, 1);
         Add(pointer, (second ? BarScriptsA : BarScripts)[k]);
+        // The patience clip: the pointer crosses T1..T3, and at its end the event DoneBar.
+        c.AddComponent<Animator>().SetClip(pointer.transform, new Vector3(-1.5f, y, 0), new Vector3(1.5f, y, 0), Patience, "DoneBar");
         (second ? spec.BubbleA : spec.Bubble)(c);
         return Engine.Asset(c);
     }
@@ -131,7 +135,7 @@ public static class Scene
         cook.KetchupBottle = Bottle("KetchupBottle", "Ketchup", 7);
         cook.YellowBottle = Bottle("YellowBottle", "YSouce", 8);
         cook.WhiteSauceBottle = Bottle("WhiteBottle", "Wsouce", 9);
-        var pizza = Item("PizzaBase", "Untagged", 5, -0.5f, typeof(pizaaScript));
+        var pizza = Item("PizzaBase", "Piz", 5, -0.5f, typeof(pizaaScript));
         pizza.GetComponent<BoxCollider>().enabled = false;
         var layers = new GameObject[4];
         for (int i = 0; i < 4; i++) layers[i] = Make("Layer" + i, 0, 0, pizza.transform, typeof(SpriteRenderer));

@@ -38,6 +38,7 @@ public class BinTests
     [InlineData("Pizza1", "KetchupBottle(Clone)")]
     [InlineData("Pizza2", "YellowBottle(Clone)")]
     [InlineData("Pizza3", "KetchupBottle(Clone)")]
+    [InlineData("Piz", "KetchupBottle(Clone)")]
     public void TheBinGivesBackWhatTheItemUsedAndPullsItIn(string kind, string given)
     {
         Kit.Fresh();
@@ -47,13 +48,14 @@ public class BinTests
         if (kind == "Pizza1") item = Kit.Pizza("KetchupBottle", "Pep");
         else if (kind == "Pizza2") item = Kit.Pizza("YellowBottle", "Pep");
         else if (kind == "Pizza3") item = Kit.Pizza("KetchupBottle", "Pep", "Olive");
+        else if (kind == "Piz") item = Kit.Pizza("KetchupBottle");
         else item = GameObject.Find(kind + "(Clone)");
         Assert.Equal(kind, item.tag);
         if (given.EndsWith("(Clone)")) Assert.Null(GameObject.Find(given));
 
         Scene.DragTo(item, GameObject.Find("Bin"));
         Assert.Equal(-100, PlayerPrefs.GetInt("CoinAdd"));
-        if (kind.StartsWith("Pizza")) Assert.True(GameObject.Find("Item5").GetComponent<tk2dButton>().enabled);
+        if (kind.StartsWith("Piz")) Assert.True(GameObject.Find("Item5").GetComponent<tk2dButton>().enabled);
         if (given.EndsWith("(Clone)")) Assert.NotNull(GameObject.Find(given));
         else Assert.True(GameObject.Find(given).GetComponent<BoxCollider>().enabled);
         Engine.Run(1.6f);

@@ -3,7 +3,8 @@ using Xunit;
 
 public class PatienceTests
 {
-    // Each customer's bar: the pointer entering T1, T2, T3 sets the bar and the customer's face.
+    // Each customer's patience clip: the bar's pointer entering T1, T2, T3 sets the bar and the
+    // customer's face; at the clip's end the customer leaves unserved and the next one comes.
     [Theory]
     [InlineData(0, false)]
     [InlineData(1, false)]
@@ -13,7 +14,7 @@ public class PatienceTests
     [InlineData(1, true)]
     [InlineData(2, true)]
     [InlineData(3, true)]
-    public void TheBarsPointerSetsTheBarAndTheFace(int k, bool second)
+    public void ThePatienceClipTurnsTheBarAndTheFaceThenTheCustomerLeaves(int k, bool second)
     {
         CookingScript cook = null;
         for (int seed = 1; cook == null || (second ? cook.ShopedIndexs1[0] : cook.ShopedIndexs[0]) != k; seed++)
@@ -30,32 +31,35 @@ public class PatienceTests
         var face = customer.GetChild(1).GetComponent<SpriteRenderer>();
         for (int t = 0; t < 3; t++)
         {
-            pointer.position = bar.GetChild(t).position;
-            Engine.Step();
+            for (int frame = 0; frame < 2000 && pointer.position.x < bar.GetChild(t).position.x; frame++) Engine.Step();
             Assert.Equal(script + ".BARSS" + t, GameObject.Find(bar.name).GetComponent<SpriteRenderer>().sprite.name);
             Assert.Equal(t == 0 ? null : script + ".ChangeFacee" + (t - 1), face.sprite?.name);
         }
+        Scene.Click(GameObject.Find("Item4"));
+        Engine.Run(Scene.Patience / 6 + 0.1f);
+        Assert.Equal("Untagged", customer.tag);
+        Assert.Null(customer.GetComponent<BoxCollider>());
+        Assert.True(GameObject.Find("Item4").GetComponent<tk2dButton>().enabled);
+        Engine.Run(1);
+        Assert.Equal(-10, customer.position.x, 3);
+        Engine.Run(1);
+        Assert.True(customer == null);
+        Assert.NotNull(Scene.Customer(second ? 2.46f : -3));
     }
 
-    [Theory]
-    [InlineData(0, true)]
-    [InlineData(3, false)]
-    public void OutOfPatienceTheCustomerLeavesAndTheNextComesUntilTheTargetIsMet(int served, bool next)
+    [Fact]
+    public void OutOfPatienceOnceTheTargetIsMetNoNextCustomerComes()
     {
         Kit.Fresh();
         Scene.Level();
         var customer = Scene.Customer();
         Scene.Click(GameObject.Find("Item4"));
-        GameManager.Instance.SatisifiedCustomers = served;
-        customer.SendMessage("DoneBar");
-        Engine.Step();
+        GameManager.Instance.SatisifiedCustomers = 3;
+        Engine.Run(Scene.Patience + 0.1f - Time.time);
         Assert.Equal("Untagged", customer.tag);
-        Assert.Null(customer.GetComponent<BoxCollider>());
-        Assert.Equal(next, GameObject.Find("Item4").GetComponent<tk2dButton>().enabled);
-        Engine.Run(1);
-        Assert.Equal(-10, customer.transform.position.x, 3);
-        Engine.Run(1);
+        Assert.False(GameObject.Find("Item4").GetComponent<tk2dButton>().enabled);
+        Engine.Run(2);
         Assert.True(customer == null);
-        Assert.Equal(next ? 1 : 0, GameObject.Find("ChracObjs").transform.childCount);
+        Assert.Equal(0, GameObject.Find("ChracObjs").transform.childCount);
     }
 }

@@ -41,12 +41,12 @@ public class PizzaTests
     }
 
     [Theory]
-    [InlineData("Untagged", "KetchupBottle")]
-    [InlineData("Untagged", "Pep", "Olive")]
+    [InlineData("Piz", "KetchupBottle")]
+    [InlineData("Piz", "Pep", "Olive")]
     [InlineData("Pizza1", "Pep", "KetchupBottle")]
     [InlineData("Pizza2", "YellowBottle", "Pep")]
     [InlineData("Pizza3", "KetchupBottle", "Olive", "Pep")]
-    [InlineData("Untagged", "WhiteBottle", "Pep")]
+    [InlineData("Piz", "WhiteBottle", "Pep")]
     public void ThePizzasTagFollowsItsSauceAndToppings(string tag, params string[] items)
     {
         Kit.Fresh();

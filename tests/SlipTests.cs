@@ -37,11 +37,12 @@ public class SlipTests
     {
         Kit.Fresh();
         Scene.Level(new Scene.Spec { Order = typeof(CollsionOrder1) });
-        Engine.Run(2.1f);
+        Engine.Step();
         GameManager.Instance.SatisifiedCustomers = 3;
         var customers = GameObject.Find("ChracObjs").transform;
-        customers.GetChild(0).gameObject.SendMessage("DoneBar");
-        Engine.Run(2.1f);
+        var first = customers.GetChild(0);
+        Engine.Run(Scene.Patience + 2.1f);
+        Assert.True(first == null);
         Assert.Equal(1, customers.childCount);
         Assert.Equal(-3, customers.GetChild(0).position.x, 3);
     }
