@@ -169,6 +169,7 @@ public class CollsionOrder5A : MonoBehaviour {
                 if (GameManager.Instance.SatisifiedCustomers == 4)
                 {
                     GameManager.Instance.RandomValcounter1 = 0;
+                    GameManager.Instance.RandomValcounter = 0;
                 }
                 if (GameManager.Instance.SatisifiedCustomers == 7)
                 {

@@ -133,23 +133,35 @@ public class ServeTests
         Assert.NotNull(Scene.Customer(second ? 2.46f : -3));
     }
 
-    // Level 5 resets its four-customer shuffle at 4, 7 and 10, so customers keep coming to the win at 12.
-    [Fact]
-    public void InLevel5CustomersKeepComingToTheWin()
+    // Levels 5 and 8 reset both customers' four-customer shuffles at each third customer, so the
+    // customers of both slots keep coming, level 5 to its win at 12. "1b": the first customer is given its
+    // burger last; "2d": the second customer its drink last.
+    [Theory]
+    [InlineData(typeof(CollsionOrder5), null, "1b 1b 1b 1b 1b 1b 1b 1b 1b 1b 1b 1b")]
+    [InlineData(typeof(CollsionOrder5), typeof(CollsionOrder5A), "2b 2b 2b 1b 2b 2b 1b 2b 2b 1b 1b 1b")]
+    [InlineData(typeof(CollsionOrder5), typeof(CollsionOrder5A), "1b 1b 1b 2d 1b 2b 1b 1b 2b 1b 2b 2b")]
+    [InlineData(typeof(CollsionOrder8), typeof(CollsionOrder8A), "1b 2b 2b 2b 2b 2b 1b 2b")]
+    public void CustomersOfBothSlotsKeepComingInLevels5And8(Type order, Type orderA, string serves)
     {
         Kit.Fresh();
-        var spec = TwoItems(typeof(CollsionOrder5), null, "Drink");
+        var spec = TwoItems(order, orderA, "Drink");
         spec.Seconds = 300;
         var cook = Scene.Level(spec);
-        for (int served = 1; served <= 12; served++)
+        GameManager.Instance.checkDoubleChracter = orderA != null;
+        int served = 0;
+        foreach (var serve in serves.Split(' '))
         {
-            var customer = Scene.Customer();
-            GameManager.Instance.drinkCehck = true;
+            float x = serve[0] == '1' ? -3 : 2.46f;
+            var customer = Scene.Customer(x);
+            GameManager.Instance.drinkCehck = GameManager.Instance.drinkCehckA = true;
             // The drink is taken by its lower half, below its machine's collider.
-            Scene.DragTo(GameObject.Find("Drink(Clone)").transform.position + new Vector3(0, -0.3f, 0), customer.transform.position);
+            Action drink = () => Scene.DragTo(GameObject.Find("Drink(Clone)").transform.position + new Vector3(0, -0.3f, 0), customer.transform.position);
+            if (serve[1] == 'b') drink();
             Scene.DragTo(Scene.Burger(Kit.Toppings[customer.transform.GetChild(0).GetChild(0).tag]), customer);
-            Assert.Equal(served, GameManager.Instance.SatisifiedCustomers);
+            if (serve[1] == 'd') drink();
+            Assert.Equal(++served, GameManager.Instance.SatisifiedCustomers);
+            if (served < 12) Assert.NotNull(Scene.Customer(x));
         }
-        Assert.True(cook.End.activeSelf);
+        Assert.Equal(served == 12, cook.End.activeSelf);
     }
 }

@@ -63,7 +63,7 @@ public class CollsionOrder8 : MonoBehaviour
                 if (GameManager.Instance.SatisifiedCustomers == 7)
                 {
                     GameManager.Instance.RandomValcounter = 0;
-                    GameManager.Instance.RandomValcounter = 1;
+                    GameManager.Instance.RandomValcounter1 = 0;
                 }
 
                 if (GameManager.Instance.SatisifiedCustomers == 10)

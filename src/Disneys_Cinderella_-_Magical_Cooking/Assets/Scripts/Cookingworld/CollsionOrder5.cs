@@ -60,12 +60,13 @@ public class CollsionOrder5 : MonoBehaviour
                 {
 
                     GameManager.Instance.RandomValcounter = 0;
+                    GameManager.Instance.RandomValcounter1 = 0;
                 }
              
                 if (GameManager.Instance.SatisifiedCustomers == 7)
                 {
                     GameManager.Instance.RandomValcounter = 0;
-                    GameManager.Instance.RandomValcounter = 1;
+                    GameManager.Instance.RandomValcounter1 = 0;
                 }
                 if (GameManager.Instance.SatisifiedCustomers == 10)
                 {
