@@ -25,7 +25,7 @@ public class OrderTests
     [InlineData(typeof(BurgerOrder6), 9)]
     [InlineData(typeof(BurgerOrder7), 10)]
     [InlineData(typeof(BurgerOrder8), 11)]
-    [InlineData(typeof(BurgerOrder9), 11)]
+    [InlineData(typeof(BurgerOrder9), 12)]
     [InlineData(typeof(BurgerOrder10), 13)]
     public void ABurgerOrderShowsABurgerAndTakesItsTag(Type script, int kinds)
     {

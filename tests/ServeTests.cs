@@ -62,7 +62,7 @@ public class ServeTests
         Assert.Equal(0, burger.transform.position.x, 3);
     }
 
-    static Scene.Spec TwoItems(Type first, Type second, string item)
+    public static Scene.Spec TwoItems(Type first, Type second, string item)
     {
         Action<GameObject> bubble = c =>
         {

@@ -55,4 +55,36 @@ public class WinTests
         ServeTheLast(order, target, timeLeft);
         Assert.Equal(stars, Scene.Stars());
     }
+    // A two-item order's last customer served with 9 s left gives one star, the burger or the drink last.
+    [Theory]
+    [InlineData(typeof(CollsionOrder6), null, 15)]
+    [InlineData(typeof(CollsionOrder7), null, 19)]
+    [InlineData(typeof(CollsionOrder8), null, 25)]
+    [InlineData(typeof(CollsionOrder9), null, 27)]
+    [InlineData(typeof(CollsionOrder10), null, 30)]
+    [InlineData(typeof(CollsionOrder4), typeof(CollsionOrder5A), 12)]
+    [InlineData(typeof(CollsionOrder4), typeof(CollsionOrder6A), 15)]
+    [InlineData(typeof(CollsionOrder4), typeof(CollsionOrder8A), 25)]
+    [InlineData(typeof(CollsionOrder4), typeof(CollsionOrder9A), 27)]
+    public void ATwoItemOrderGivesOneStarBelowTenSeconds(Type first, Type second, int target)
+    {
+        foreach (bool drinkLast in new[] { false, true })
+        {
+            Kit.Fresh();
+            Scene.Level(ServeTests.TwoItems(first, second, "Drink"));
+            GameManager.Instance.checkDoubleChracter = second != null;
+            GameManager.Instance.drinkCehck = GameManager.Instance.drinkCehckA = true;
+            var customer = Scene.Customer(second != null ? 2.46f : -3);
+            UnityEngine.Object.Destroy(GameObject.Find("TimeText").GetComponent<Timer>());
+            Engine.Step();
+            var burger = Scene.Burger(Kit.Toppings[customer.transform.GetChild(0).GetChild(0).tag]);
+            GameManager.Instance.SatisifiedCustomers = target - 1;
+            GameManager.Instance.TimeCount = 9;
+            if (!drinkLast) Scene.DragTo(GameObject.Find("Drink(Clone)"), customer);
+            Scene.DragTo(burger, customer);
+            if (drinkLast) Scene.DragTo(GameObject.Find("Drink(Clone)"), customer);
+            Assert.Equal(target, GameManager.Instance.SatisifiedCustomers);
+            Assert.Equal(1, Scene.Stars());
+        }
+    }
 }

@@ -13,6 +13,7 @@ public class CollsionOrder3 : MonoBehaviour
         Debug.Log("" + other.transform.name);
         if (gameObject.transform.GetChild(0).transform.GetChild(0).transform.tag == other.transform.tag)
         {
+            gameObject.transform.GetChild(0).transform.GetChild(0).transform.tag = "Untagged";
             Destroy(other.gameObject);
             gameObject.transform.GetChild(0).transform.GetChild(0).transform.GetComponent<SpriteRenderer>().enabled = false;
             GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = true;
@@ -108,6 +109,7 @@ public class CollsionOrder3 : MonoBehaviour
         }
         if (gameObject.transform.GetChild(0).transform.GetChild(1).transform.tag == other.transform.tag)
         {
+            gameObject.transform.GetChild(0).transform.GetChild(1).transform.tag = "Untagged";
             Destroy(other.gameObject);
             gameObject.transform.GetChild(0).transform.GetChild(1).transform.GetComponent<SpriteRenderer>().enabled = false;
             if (GameManager.Instance.drinkCehck == true)

@@ -98,7 +98,7 @@ public class CollsionOrder6A : MonoBehaviour
 						for (int i = 1; i < 4; i++) {
 							GameObject.Find ("Filled" + i).GetComponent<SpriteRenderer> ().enabled = true;
 						}
-					} else {
+					} else if (GameManager.Instance.TimeCount >= 10) {
 						Debug.Log ("Twostarss");
 						for (int i = 1; i < 3; i++) {
 							GameObject.Find ("Filled" + i).GetComponent<SpriteRenderer> ().enabled = true;
@@ -223,7 +223,7 @@ public class CollsionOrder6A : MonoBehaviour
 						for (int i = 1; i <4;i++){
 							GameObject.Find ("Filled"+i).GetComponent<SpriteRenderer>().enabled = true;
 						}
-					}else{
+					}else if(GameManager.Instance.TimeCount >= 10){
 						Debug.Log("Twostarss");
 						for (int i = 1; i <3;i++){
 							GameObject.Find ("Filled"+i).GetComponent<SpriteRenderer>().enabled = true;

@@ -99,7 +99,7 @@ public class CollsionOrder6 : MonoBehaviour
                             GameObject.Find("Filled" + i).GetComponent<SpriteRenderer>().enabled = true;
                         }
                     }
-                    else
+                    else if (GameManager.Instance.TimeCount >= 10)
                     {
                         Debug.Log("Twostarss");
                         for (int i = 1; i < 3; i++)
@@ -235,7 +235,7 @@ public class CollsionOrder6 : MonoBehaviour
                             GameObject.Find("Filled" + i).GetComponent<SpriteRenderer>().enabled = true;
                         }
                     }
-                    else
+                    else if (GameManager.Instance.TimeCount >= 10)
                     {
                         Debug.Log("Twostarss");
                         for (int i = 1; i < 3; i++)

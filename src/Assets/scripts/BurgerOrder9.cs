@@ -8,7 +8,7 @@ public class BurgerOrder9 : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        A = Random.Range(0, 11);
+        A = Random.Range(0, 12);
         gameObject.GetComponent<SpriteRenderer>().sprite = Burgersss[A];
         if (A == 0)
         {

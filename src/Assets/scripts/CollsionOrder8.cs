@@ -117,7 +117,7 @@ public class CollsionOrder8 : MonoBehaviour
                             GameObject.Find("Filled" + i).GetComponent<SpriteRenderer>().enabled = true;
                         }
                     }
-                    else
+                    else if (GameManager.Instance.TimeCount >= 10)
                     {
                         Debug.Log("Twostarss");
                         for (int i = 1; i < 3; i++)
@@ -267,7 +267,7 @@ public class CollsionOrder8 : MonoBehaviour
                             GameObject.Find("Filled" + i).GetComponent<SpriteRenderer>().enabled = true;
                         }
                     }
-                    else
+                    else if (GameManager.Instance.TimeCount >= 10)
                     {
                         Debug.Log("Twostarss");
                         for (int i = 1; i < 3; i++)

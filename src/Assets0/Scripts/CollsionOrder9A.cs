@@ -119,7 +119,7 @@ public class CollsionOrder9A : MonoBehaviour
 							GameObject.Find("Filled" + i).GetComponent<SpriteRenderer>().enabled = true;
 						}
 					}
-					else
+					else if (GameManager.Instance.TimeCount >= 10)
 					{
 						Debug.Log("Twostarss");
 						for (int j = 1; j < 3; j++)
@@ -261,7 +261,7 @@ public class CollsionOrder9A : MonoBehaviour
 							GameObject.Find("Filled" + l).GetComponent<SpriteRenderer>().enabled = true;
 						}
 					}
-					else
+					else if (GameManager.Instance.TimeCount >= 10)
 					{
 						Debug.Log("Twostarss");
 						for (int m = 1; m < 3; m++)

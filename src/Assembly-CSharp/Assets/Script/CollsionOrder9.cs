@@ -126,7 +126,7 @@ public class CollsionOrder9 : MonoBehaviour {
                             GameObject.Find("Filled" + i).GetComponent<SpriteRenderer>().enabled = true;    
                         }
                     }
-                    else
+                    else if (GameManager.Instance.TimeCount >= 10)
                     {
                         Debug.Log("Twostarss");
                         for (int i = 1; i < 3; i++)
@@ -287,7 +287,7 @@ public class CollsionOrder9 : MonoBehaviour {
                             GameObject.Find("Filled" + i).GetComponent<SpriteRenderer>().enabled = true; ;
                         }
                     }
-                    else
+                    else if (GameManager.Instance.TimeCount >= 10)
                     {
                         Debug.Log("Twostarss");
                         for (int i = 1; i < 3; i++)

@@ -15,6 +15,7 @@ public class CollsionOrder10 : MonoBehaviour
 		if (base.gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).transform.tag == other.transform.tag)
 		{
 			GameManager.Instance.CheckOrderA = true;
+			base.gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).transform.tag = "Untagged";
 			Destroy(other.gameObject);
 			base.gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().enabled = false;
 			GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = true;
@@ -110,7 +111,7 @@ public class CollsionOrder10 : MonoBehaviour
 							GameObject.Find("Filled" + i).GetComponent<SpriteRenderer>().enabled = true;
 						}
 					}
-					else
+					else if (GameManager.Instance.TimeCount >= 10)
 					{
 						Debug.Log("Twostarss");
 						for (int i = 1; i < 3; i++)
@@ -140,6 +141,7 @@ public class CollsionOrder10 : MonoBehaviour
 		if (base.gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).transform.tag == other.transform.tag)
 		{
 			GameManager.Instance.CheckOrderB = true;
+			base.gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).transform.tag = "Untagged";
 			Destroy(other.gameObject);
 			base.gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).gameObject.GetComponent<SpriteRenderer>().enabled = false;
 			if (GameManager.Instance.drinkCehck)
@@ -251,7 +253,7 @@ public class CollsionOrder10 : MonoBehaviour
 							GameObject.Find("Filled" + i).GetComponent<SpriteRenderer>().enabled = true;
 						}
 					}
-					else
+					else if (GameManager.Instance.TimeCount >= 10)
 					{
 						Debug.Log("Twostarss");
 						for (int i = 1; i < 3; i++)

@@ -113,7 +113,7 @@ public class CollsionOrder7 : MonoBehaviour
 
 
 					}
-					else
+					else if (GameManager.Instance.TimeCount >= 10)
 					{
 						
 						Debug.Log("Twostarss");
@@ -266,7 +266,7 @@ public class CollsionOrder7 : MonoBehaviour
 
 
 					}
-					else
+					else if (GameManager.Instance.TimeCount >= 10)
 					{
 						
 						Debug.Log("Twostarss");

@@ -93,7 +93,7 @@ public class CollsionOrder8A : MonoBehaviour {
 						GameObject.Find ("Filled"+i).GetComponent<SpriteRenderer> ().enabled = true;
 						}
 					}
-					else{
+					else if (GameManager.Instance.TimeCount >= 10){
 					Debug.Log("Twostarss");
 					for(int i=1;i<3;i++){
 							GameObject.Find ("Filled"+i).GetComponent<SpriteRenderer> ().enabled = true;
@@ -217,7 +217,7 @@ public class CollsionOrder8A : MonoBehaviour {
 							GameObject.Find ("Filled"+i).GetComponent<SpriteRenderer> ().enabled = true;
 						}
 					}
-					else{
+					else if (GameManager.Instance.TimeCount >= 10){
 						Debug.Log("Twostarss");
 						for(int i=1;i<3;i++){
 							GameObject.Find ("Filled"+i).GetComponent<SpriteRenderer> ().enabled = true;

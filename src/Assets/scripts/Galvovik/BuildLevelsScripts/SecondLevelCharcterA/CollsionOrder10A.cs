@@ -16,6 +16,7 @@ public class CollsionOrder10A : MonoBehaviour
 		if (transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).transform.tag == other.transform.tag)
 		{
 			GameManager.Instance.CheckOrderCharA = true;
+			transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).transform.tag = "Untagged";
 			Destroy(other.gameObject);
 			transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().enabled = false;
 			GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = true;
@@ -155,6 +156,7 @@ public class CollsionOrder10A : MonoBehaviour
 		if (transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).transform.tag == other.transform.tag)
 		{
 			GameManager.Instance.CheckOrderCharB = true;
+			transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).transform.tag = "Untagged";
 			Destroy(other.gameObject);
 			transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).gameObject.GetComponent<SpriteRenderer>().enabled = false;
 			if (GameManager.Instance.drinkCehckA)

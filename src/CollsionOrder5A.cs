@@ -14,6 +14,7 @@ public class CollsionOrder5A : MonoBehaviour {
         if (transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).gameObject.transform.tag == other.transform.tag)
         {
             GameManager.Instance.CheckOrderCharA = true;
+            transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).transform.tag = "Untagged";
             Destroy(other.gameObject);
             transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().enabled = false;
             GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = true;
@@ -89,7 +90,7 @@ public class CollsionOrder5A : MonoBehaviour {
                             GameObject.Find("Filled" + j).GetComponent<SpriteRenderer>().enabled = true;
                         }
                     }
-                    else {
+                    else if (GameManager.Instance.TimeCount >= 10) {
                         Debug.Log("Twostarss");
                         for (int k = 1; k < 3; k++)
                         {
@@ -117,6 +118,7 @@ public class CollsionOrder5A : MonoBehaviour {
          if (transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).gameObject.transform.tag == other.transform.tag)
         {
             GameManager.Instance.CheckOrderCharB = true;
+            transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).transform.tag = "Untagged";
             Destroy(other.gameObject);
             transform.gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).gameObject.GetComponent<SpriteRenderer>().enabled = false;
             if(GameManager.Instance.drinkCehckA)
@@ -203,7 +205,7 @@ public class CollsionOrder5A : MonoBehaviour {
                             GameObject.Find("Filled" + j).GetComponent<SpriteRenderer>().enabled = true;
                         }
                     }
-                    else {
+                    else if (GameManager.Instance.TimeCount >= 10) {
                         Debug.Log("Twostarss");
                         for (int k = 1; k < 3; k++)
                         {
