@@ -15,6 +15,7 @@ public static class Program
         while (!cook.End.activeSelf && Time.time < 300)
         {
             var customer = Scene.Customer();
+            if (customer == null) break;
             string order = customer.GetComponent<SpriteRenderer>().sprite.name;
             Console.WriteLine("Player: the customer orders " + order);
             if (!waited)

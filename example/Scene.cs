@@ -237,12 +237,13 @@ public static class Scene
         return go;
     }
 
-    // Waits for the customer of a slot (x = -3 first, 2.46 second) to show its order.
+    // Waits for the customer of a slot (x = -3 first, 2.46 second) to show its order; null if none comes.
     public static GameObject Customer(float x = -3)
     {
         for (int frame = 0; frame < 2000; frame++, Engine.Step())
         {
-            var customers = GameObject.Find("ChracObjs").transform;
+            var customers = GameObject.Find("ChracObjs")?.transform;
+            if (customers == null) return null; // the level is over: its customers are gone
             for (int i = 0; i < customers.childCount; i++)
             {
                 var c = customers.GetChild(i);

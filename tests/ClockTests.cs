@@ -21,6 +21,7 @@ public class ClockTests
         Assert.True(cook.End.activeSelf);
         Assert.True(GameManager.Instance.Stopped);
         Assert.Null(GameObject.Find("ChracObjs"));
+        Assert.Null(Scene.Customer());
         Assert.True(GameObject.Find("LevelCoin").GetComponent<Text>().enabled);
         Assert.Equal("0", cook.NumberCust.text);
         Assert.False(GameObject.Find("Filled1").GetComponent<SpriteRenderer>().enabled);

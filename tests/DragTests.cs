@@ -17,7 +17,7 @@ public class DragTests
         Engine.PressMouse();
         Engine.Step();
         Assert.True(glow.enabled);
-        Assert.Equal("(0, -2)", GameManager.Instance.oldPos.ToString());
+        Assert.Equal("(0, -2, 0)", GameManager.Instance.oldPos.ToString());
         Engine.MoveMouse(new Vector3(5.2f, 3.9f, 0));
         Engine.Step();
         Assert.Equal(5, burger.transform.position.x, 3);

@@ -70,7 +70,7 @@ public class LeaveTests
     [InlineData("H1", 4, 2, 2, 2)]
     [InlineData("H2", 8, 3, 3, 4)]
     [InlineData("H3", 12, 4, 4, 5)]
-    [InlineData("H4", 15, 1, 5, 6)]
+    [InlineData("H4", 15, 1, 5, 5)]
     [InlineData("H5", 19, 6, 6, 7)]
     [InlineData("H6", 25, 7, 7, 8)]
     [InlineData("H6", 24, 7, 7, 7)]

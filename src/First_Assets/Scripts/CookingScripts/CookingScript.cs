@@ -163,7 +163,7 @@ public class CookingScript : MonoBehaviour {
 
     private void H() {
         if (GameManager.Instance.SatisifiedCustomers >= 3) {
-            if (PlayerPrefs.GetInt("cur_level") <= PlayerPrefs.GetInt("level_info")) {
+            if (PlayerPrefs.GetInt("cur_level") == PlayerPrefs.GetInt("level_info")) {
                 PlayerPrefs.SetInt("level_info", PlayerPrefs.GetInt("level_info") + 1);
                 Debug.Log("LevelInfo" + PlayerPrefs.GetInt("level_info"));
             }
@@ -193,7 +193,7 @@ public class CookingScript : MonoBehaviour {
 
     private void H1() {
         if (GameManager.Instance.SatisifiedCustomers >= 5) {
-            if (PlayerPrefs.GetInt("cur_level") <= PlayerPrefs.GetInt("level_info")) {
+            if (PlayerPrefs.GetInt("cur_level") == PlayerPrefs.GetInt("level_info")) {
                 PlayerPrefs.SetInt("level_info", PlayerPrefs.GetInt("level_info") + 1);
                 Debug.Log("LevelInfo" + PlayerPrefs.GetInt("level_info"));
             }
@@ -224,7 +224,7 @@ public class CookingScript : MonoBehaviour {
 
     private void H2() {
         if (GameManager.Instance.SatisifiedCustomers >= 8) {
-            if (PlayerPrefs.GetInt("cur_level") <= PlayerPrefs.GetInt("level_info")) {
+            if (PlayerPrefs.GetInt("cur_level") == PlayerPrefs.GetInt("level_info")) {
                 PlayerPrefs.SetInt("level_info", PlayerPrefs.GetInt("level_info") + 1);
                 Debug.Log("LevelInfo" + PlayerPrefs.GetInt("level_info"));
             }
@@ -255,7 +255,7 @@ public class CookingScript : MonoBehaviour {
 
     private void H3() {
         if (GameManager.Instance.SatisifiedCustomers >= 12) {
-            if (PlayerPrefs.GetInt("cur_level") <= PlayerPrefs.GetInt("level_info")) {
+            if (PlayerPrefs.GetInt("cur_level") == PlayerPrefs.GetInt("level_info")) {
                 PlayerPrefs.SetInt("level_info", PlayerPrefs.GetInt("level_info") + 1);
                 Debug.Log("LevelInfo" + PlayerPrefs.GetInt("level_info"));
             }
@@ -285,7 +285,7 @@ public class CookingScript : MonoBehaviour {
 
     private void H4() {
         if (GameManager.Instance.SatisifiedCustomers >= 15) {
-            if (PlayerPrefs.GetInt("cur_level") <= PlayerPrefs.GetInt("level_info")) {
+            if (PlayerPrefs.GetInt("cur_level") == PlayerPrefs.GetInt("level_info")) {
                 PlayerPrefs.SetInt("level_info", PlayerPrefs.GetInt("level_info") + 1);
                 Debug.Log("LevelInfo" + PlayerPrefs.GetInt("level_info"));
             }
@@ -316,7 +316,7 @@ public class CookingScript : MonoBehaviour {
 
     private void H5() {
         if (GameManager.Instance.SatisifiedCustomers >= 19) {
-            if (PlayerPrefs.GetInt("cur_level") <= PlayerPrefs.GetInt("level_info")) {
+            if (PlayerPrefs.GetInt("cur_level") == PlayerPrefs.GetInt("level_info")) {
                 PlayerPrefs.SetInt("level_info", PlayerPrefs.GetInt("level_info") + 1);
                 Debug.Log("LevelInfo" + PlayerPrefs.GetInt("level_info"));
             }
@@ -347,7 +347,7 @@ public class CookingScript : MonoBehaviour {
 
     private void H6() {
         if (GameManager.Instance.SatisifiedCustomers >= 25) {
-            if (PlayerPrefs.GetInt("cur_level") <= PlayerPrefs.GetInt("level_info")) {
+            if (PlayerPrefs.GetInt("cur_level") == PlayerPrefs.GetInt("level_info")) {
                 PlayerPrefs.SetInt("level_info", PlayerPrefs.GetInt("level_info") + 1);
                 Debug.Log("LevelInfo" + PlayerPrefs.GetInt("level_info"));
             }
@@ -378,7 +378,7 @@ public class CookingScript : MonoBehaviour {
 
     private void H7() {
         if (GameManager.Instance.SatisifiedCustomers >= 27) {
-            if (PlayerPrefs.GetInt("cur_level") <= PlayerPrefs.GetInt("level_info")) {
+            if (PlayerPrefs.GetInt("cur_level") == PlayerPrefs.GetInt("level_info")) {
                 PlayerPrefs.SetInt("level_info", PlayerPrefs.GetInt("level_info") + 1);
                 Debug.Log("LevelInfo" + PlayerPrefs.GetInt("level_info"));
             }

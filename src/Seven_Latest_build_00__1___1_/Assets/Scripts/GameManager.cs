@@ -3,7 +3,7 @@ public class GameManager
 {
     private static GameManager instance;
 
-    public Vector2 oldPos;
+    public Vector3 oldPos;
 
     // variable for store the random custumer for first customer
     public int Chracnumber;

@@ -51,6 +51,7 @@ public class pizaaScript : MonoBehaviour
             gameObject.transform.GetChild(0).gameObject.transform.DOScale(new Vector2(1, 1), 3).SetEase(Ease.InSine);
             yield return new WaitForSeconds(3);
             A = true;
+            C = false;
             Destroy(other.gameObject);
 
 
@@ -73,6 +74,8 @@ public class pizaaScript : MonoBehaviour
             other.GetComponent<Animator>().enabled = true;
             gameObject.transform.GetChild(0).gameObject.transform.DOScale(new Vector2(1, 1), 3).SetEase(Ease.InSine);
             yield return new WaitForSeconds(3);
+            A = false;
+            C = false;
             Destroy(other.gameObject);
 
 
@@ -94,6 +97,7 @@ public class pizaaScript : MonoBehaviour
             gameObject.transform.GetChild(0).gameObject.transform.DOScale(new Vector2(1, 1), 3).SetEase(Ease.InSine);
             yield return new WaitForSeconds(3);
             C = true;
+            A = false;
             Destroy(other.gameObject);
 
 
