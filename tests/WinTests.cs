@@ -12,14 +12,16 @@ public class WinTests
         var customer = Scene.Customer();
         var burger = Scene.Burger(Kit.Toppings[customer.tag]);
         GameManager.Instance.SatisifiedCustomers = target - 1;
-        if (timeLeft >= 0)
-        {
-            UnityEngine.Object.Destroy(GameObject.Find("TimeText").GetComponent<Timer>());
-            Engine.Step();
-            GameManager.Instance.TimeCount = timeLeft;
-        }
+        if (timeLeft >= 0) StopTheClockAt(timeLeft);
         Scene.DragTo(burger, customer);
         return cook;
+    }
+
+    static void StopTheClockAt(int timeLeft)
+    {
+        UnityEngine.Object.Destroy(GameObject.Find("TimeText").GetComponent<Timer>());
+        Engine.Step();
+        GameManager.Instance.TimeCount = timeLeft;
     }
 
     [Fact]
@@ -55,6 +57,7 @@ public class WinTests
         ServeTheLast(order, target, timeLeft);
         Assert.Equal(stars, Scene.Stars());
     }
+
     // A two-item order's last customer served with 9 s left gives one star, the burger or the drink last.
     [Theory]
     [InlineData(typeof(CollsionOrder6), null, 15)]
@@ -75,11 +78,9 @@ public class WinTests
             GameManager.Instance.checkDoubleChracter = second != null;
             GameManager.Instance.drinkCehck = GameManager.Instance.drinkCehckA = true;
             var customer = Scene.Customer(second != null ? 2.46f : -3);
-            UnityEngine.Object.Destroy(GameObject.Find("TimeText").GetComponent<Timer>());
-            Engine.Step();
+            StopTheClockAt(9);
             var burger = Scene.Burger(Kit.Toppings[customer.transform.GetChild(0).GetChild(0).tag]);
             GameManager.Instance.SatisifiedCustomers = target - 1;
-            GameManager.Instance.TimeCount = 9;
             if (!drinkLast) Scene.DragTo(GameObject.Find("Drink(Clone)"), customer);
             Scene.DragTo(burger, customer);
             if (drinkLast) Scene.DragTo(GameObject.Find("Drink(Clone)"), customer);
