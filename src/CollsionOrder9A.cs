@@ -296,16 +296,14 @@ public class CollsionOrder9A : MonoBehaviour
 		if (GameManager.Instance.SatisifiedCustomers >= 27)
 		{
 			base.gameObject.tag = "Untagged";
-			GameObject gameObject = base.gameObject;
-			UnityEngine.Object.Destroy(gameObject.GetComponent<BoxCollider>());
+			UnityEngine.Object.Destroy(base.gameObject.GetComponent<BoxCollider>());
 			base.gameObject.transform.DOMoveX(-10f, 1f, false);
 			UnityEngine.Object.Destroy(base.gameObject, 2f);
 		}
 		else
 		{
 			base.gameObject.tag = "Untagged";
-			GameObject gameObject2 = base.gameObject;
-			UnityEngine.Object.Destroy(gameObject2.GetComponent<BoxCollider>());
+			UnityEngine.Object.Destroy(base.gameObject.GetComponent<BoxCollider>());
 			base.gameObject.transform.DOMoveX(-10f, 1f, false);
 			UnityEngine.Object.Destroy(base.gameObject, 2f);
 			FindObjectOfType<CookingScript>().InstCharcterA();

@@ -107,13 +107,13 @@ public class CookingScript : MonoBehaviour {
     private void BurgerInst() {
         elnerex.hit(GameObject.Find("Item4"));
         GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = false;
-        var myReceiver = Instantiate(Burger);
+        Instantiate(Burger);
     }
 
     private void PetyyBtn() {
         elnerex.hit(GameObject.Find("Ingre12"));
         GameObject.Find("Ingre12").GetComponent<tk2dButton>().enabled = false;
-        var myReceiver = Instantiate(pettyinst);
+        Instantiate(pettyinst);
     }
 
     public int LevelNumber {
@@ -408,7 +408,7 @@ public class CookingScript : MonoBehaviour {
     }
 
     public void instSalad() {
-        var myReceiver = Instantiate(Salad);
+        Instantiate(Salad);
     }
 
     public void instDrinks() {
@@ -424,25 +424,25 @@ public class CookingScript : MonoBehaviour {
     }
 
     public void INstChese() {
-        var myReceiver = Instantiate(Cheseee);
+        Instantiate(Cheseee);
     }
 
     public void ChipsInst() {
         elnerex.hit(GameObject.Find("Item1"));
         GameObject.Find("Item1").GetComponent<tk2dButton>().enabled = false;
-        var myReceiver = Instantiate(Chipass);
+        Instantiate(Chipass);
     }
 
     public void insttomato() {
-        var myReceiver = Instantiate(tomatosss);
+        Instantiate(tomatosss);
     }
 
     public void instOnion() {
-        var myReceiver = Instantiate(Piyasss);
+        Instantiate(Piyasss);
     }
 
     public void instCucumber() {
-        var myReceiver = Instantiate(Cucumbersss);
+        Instantiate(Cucumbersss);
     }
 
     private void Pizainst() {
@@ -453,23 +453,23 @@ public class CookingScript : MonoBehaviour {
     }
 
     public void KetchupInst() {
-        var myReceiver = Instantiate(KetchupBottle);
+        Instantiate(KetchupBottle);
     }
 
     public void WhiteInst() {
-        var myReceiver = Instantiate(WhiteSauceBottle);
+        Instantiate(WhiteSauceBottle);
     }
 
     public void YellowInst() {
-        var myReceiver = Instantiate(YellowBottle);
+        Instantiate(YellowBottle);
     }
 
     public void InstPep() {
-        var myReceiver = Instantiate(Peporoni);
+        Instantiate(Peporoni);
     }
 
     public void InstOlive() {
-        var myReceiver = Instantiate(Olive);
+        Instantiate(Olive);
     }
 
     private void Update() {

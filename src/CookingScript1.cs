@@ -79,12 +79,12 @@ public class CookingScript1 : MonoBehaviour {
 
     private void BurgerInst() {
         GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = false;
-        var myReceiver = Instantiate(Burger);
+        Instantiate(Burger);
     }
 
     private void PetyyBtn() {
         GameObject.Find("Ingre12").GetComponent<tk2dButton>().enabled = false;
-        var myReceiver = Instantiate(pettyinst);
+        Instantiate(pettyinst);
     }
 
     public int LevelNumber {
@@ -121,7 +121,7 @@ public class CookingScript1 : MonoBehaviour {
     }
 
     public void instSalad() {
-        var myReceiver = Instantiate(Salad);
+        Instantiate(Salad);
     }
 
     public void instDrinks() {
