@@ -81,13 +81,13 @@ public class CookingScript : MonoBehaviour {
         GameManager.Instance.Chracnumber = ShopedIndexs[GameManager.Instance.RandomValcounter];
         Debug.Log("Chrac" + GameManager.Instance.Chracnumber);
         Debug.Log(string.Empty + GameManager.Instance.Chracnumber);
-        var myob = Instantiate(Chrac[ShopedIndexs[GameManager.Instance.RandomValcounter]]);
-        myob.transform.parent = GameObject.Find("ChracObjs").transform;
-        myob.SetActive(true);
-        myob.transform.DOMoveX(-3f, 2f).SetEase(Ease.InQuad);
+        var customer = Instantiate(Chrac[ShopedIndexs[GameManager.Instance.RandomValcounter]]);
+        customer.transform.parent = GameObject.Find("ChracObjs").transform;
+        customer.SetActive(true);
+        customer.transform.DOMoveX(-3f, 2f).SetEase(Ease.InQuad);
         yield return new WaitForSeconds(2f);
-        myob.transform.GetChild(0).gameObject.SetActive(true);
-        myob.GetComponent<BoxCollider>().enabled = true;
+        customer.transform.GetChild(0).gameObject.SetActive(true);
+        customer.GetComponent<BoxCollider>().enabled = true;
     }
 
     private IEnumerator ChracMethod1() {
@@ -95,13 +95,13 @@ public class CookingScript : MonoBehaviour {
         GameManager.Instance.Chracnumber1 = ShopedIndexs1[GameManager.Instance.RandomValcounter1];
         Debug.Log("Chrac" + GameManager.Instance.Chracnumber);
         Debug.Log(string.Empty + GameManager.Instance.Chracnumber);
-        var myob = Instantiate(Chrac1[ShopedIndexs1[GameManager.Instance.RandomValcounter1]]);
-        myob.transform.parent = GameObject.Find("ChracObjs").transform;
-        myob.SetActive(true);
-        myob.transform.DOMoveX(2.46f, 2f).SetEase(Ease.InQuad);
+        var customer = Instantiate(Chrac1[ShopedIndexs1[GameManager.Instance.RandomValcounter1]]);
+        customer.transform.parent = GameObject.Find("ChracObjs").transform;
+        customer.SetActive(true);
+        customer.transform.DOMoveX(2.46f, 2f).SetEase(Ease.InQuad);
         yield return new WaitForSeconds(2f);
-        myob.GetComponent<BoxCollider>().enabled = true;
-        myob.transform.GetChild(0).gameObject.SetActive(true);
+        customer.GetComponent<BoxCollider>().enabled = true;
+        customer.transform.GetChild(0).gameObject.SetActive(true);
     }
 
     private void BurgerInst() {
@@ -116,7 +116,7 @@ public class CookingScript : MonoBehaviour {
         Instantiate(pettyinst);
     }
 
-    public int LevelNumber {
+    public int Coins {
         get { return PlayerPrefs.GetInt("CoinAdd", 0); }
 
         set { PlayerPrefs.SetInt("CoinAdd", value); }
@@ -141,10 +141,10 @@ public class CookingScript : MonoBehaviour {
     }
 
     public void AddCoinss() {
-        var initial_Point1 = Random.Range(8, 15);
-        LevelNumber += initial_Point1;
-        COinsOfLevel += initial_Point1;
-        coinsss.text = string.Empty + LevelNumber;
+        var earned = Random.Range(8, 15);
+        Coins += earned;
+        COinsOfLevel += earned;
+        coinsss.text = string.Empty + Coins;
     }
 
     private void Again() {
@@ -412,15 +412,15 @@ public class CookingScript : MonoBehaviour {
     }
 
     public void instDrinks() {
-        var myReceiver = Instantiate(Drinksss);
-        myReceiver.transform.parent = GameObject.Find("SoftDrinks").transform;
-        myReceiver.transform.DOLocalMove(new Vector2(0.154f, -0.399f), 0f);
+        var drink = Instantiate(Drinksss);
+        drink.transform.parent = GameObject.Find("SoftDrinks").transform;
+        drink.transform.DOLocalMove(new Vector2(0.154f, -0.399f), 0f);
     }
 
     public void instIcecreaamsss() {
-        var myReceiver = Instantiate(Icecreamssss);
-        myReceiver.transform.parent = GameObject.Find("Icecream").transform;
-        myReceiver.transform.DOLocalMove(new Vector2(-0.05280018f, -0.5771999f), 0f);
+        var iceCream = Instantiate(Icecreamssss);
+        iceCream.transform.parent = GameObject.Find("Icecream").transform;
+        iceCream.transform.DOLocalMove(new Vector2(-0.05280018f, -0.5771999f), 0f);
     }
 
     public void INstChese() {
@@ -448,8 +448,8 @@ public class CookingScript : MonoBehaviour {
     private void Pizainst() {
         elnerex.hit(GameObject.Find("Item5"));
         GameObject.Find("Item5").GetComponent<tk2dButton>().enabled = false;
-        var myReceiver = Instantiate(PizzaBasee);
-        myReceiver.GetComponent<BoxCollider>().enabled = true;
+        var pizzaBase = Instantiate(PizzaBasee);
+        pizzaBase.GetComponent<BoxCollider>().enabled = true;
     }
 
     public void KetchupInst() {

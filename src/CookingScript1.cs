@@ -54,13 +54,13 @@ public class CookingScript1 : MonoBehaviour {
         GameManager.Instance.Chracnumber = ShopedIndexs[GameManager.Instance.RandomValcounter];
         Debug.Log("Chrac" + GameManager.Instance.Chracnumber);
         Debug.Log(string.Empty + GameManager.Instance.Chracnumber);
-        var myob = Instantiate(Chrac[ShopedIndexs[GameManager.Instance.RandomValcounter]]);
-        myob.transform.parent = GameObject.Find("ChracObjs").transform;
-        myob.SetActive(true);
-        myob.transform.DOMoveX(-3f, 2f).SetEase(Ease.InQuad);
+        var customer = Instantiate(Chrac[ShopedIndexs[GameManager.Instance.RandomValcounter]]);
+        customer.transform.parent = GameObject.Find("ChracObjs").transform;
+        customer.SetActive(true);
+        customer.transform.DOMoveX(-3f, 2f).SetEase(Ease.InQuad);
         yield return new WaitForSeconds(2f);
-        myob.GetComponent<BoxCollider>().enabled = true;
-        myob.transform.GetChild(0).gameObject.SetActive(true);
+        customer.GetComponent<BoxCollider>().enabled = true;
+        customer.transform.GetChild(0).gameObject.SetActive(true);
     }
 
     private IEnumerator ChracMethod1() {
@@ -68,13 +68,13 @@ public class CookingScript1 : MonoBehaviour {
         GameManager.Instance.Chracnumber = ShopedIndexs1[GameManager.Instance.RandomValcounter];
         Debug.Log("Chrac" + GameManager.Instance.Chracnumber);
         Debug.Log(string.Empty + GameManager.Instance.Chracnumber);
-        var myob = Instantiate(Chrac[ShopedIndexs1[GameManager.Instance.RandomValcounter]]);
-        myob.transform.parent = GameObject.Find("ChracObjs").transform;
-        myob.SetActive(true);
-        myob.transform.DOMoveX(2.46f, 2f).SetEase(Ease.InQuad);
+        var customer = Instantiate(Chrac[ShopedIndexs1[GameManager.Instance.RandomValcounter]]);
+        customer.transform.parent = GameObject.Find("ChracObjs").transform;
+        customer.SetActive(true);
+        customer.transform.DOMoveX(2.46f, 2f).SetEase(Ease.InQuad);
         yield return new WaitForSeconds(2f);
-        myob.GetComponent<BoxCollider>().enabled = true;
-        myob.transform.GetChild(0).gameObject.SetActive(true);
+        customer.GetComponent<BoxCollider>().enabled = true;
+        customer.transform.GetChild(0).gameObject.SetActive(true);
     }
 
     private void BurgerInst() {
@@ -87,7 +87,7 @@ public class CookingScript1 : MonoBehaviour {
         Instantiate(pettyinst);
     }
 
-    public int LevelNumber {
+    public int Coins {
         get { return PlayerPrefs.GetInt("CoinAdd", 0); }
 
         set { PlayerPrefs.SetInt("CoinAdd", value); }
@@ -106,10 +106,10 @@ public class CookingScript1 : MonoBehaviour {
     }
 
     public void AddCoinss() {
-        var initial_Point1 = Random.Range(8, 15);
-        LevelNumber += initial_Point1;
-        COinsOfLevel += initial_Point1;
-        coinsss.text = string.Empty + LevelNumber;
+        var earned = Random.Range(8, 15);
+        Coins += earned;
+        COinsOfLevel += earned;
+        coinsss.text = string.Empty + Coins;
     }
 
     private void Again() {
@@ -125,13 +125,13 @@ public class CookingScript1 : MonoBehaviour {
     }
 
     public void instDrinks() {
-        var myReceiver = Instantiate(Drinksss);
-        myReceiver.transform.parent = GameObject.Find("SoftDrinks").transform;
+        var drink = Instantiate(Drinksss);
+        drink.transform.parent = GameObject.Find("SoftDrinks").transform;
     }
 
     public void instIcecreaamsss() {
-        var myReceiver = Instantiate(Icecreamssss);
-        myReceiver.transform.parent = GameObject.Find("Icecream").transform;
+        var iceCream = Instantiate(Icecreamssss);
+        iceCream.transform.parent = GameObject.Find("Icecream").transform;
     }
 
     private void Update() {

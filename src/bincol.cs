@@ -10,7 +10,7 @@ public class bincol : MonoBehaviour {
 	}
 	IEnumerator OnTriggerEnter(Collider other)
     {
-        FindObjectOfType<CookingScript>().LevelNumber -= 100;
+        FindObjectOfType<CookingScript>().Coins -= 100;
         FindObjectOfType<CookingScript>().coinsss.text = "" + PlayerPrefs.GetInt("CoinAdd");
        
         if (other.tag == "IceCream")
