@@ -62,4 +62,19 @@ public class PatienceTests
         Assert.True(customer == null);
         Assert.Equal(0, GameObject.Find("ChracObjs").transform.childCount);
     }
+
+    [Fact]
+    public void InLevel2ACustomerOutOfPatienceAfterThreeServedBringsTheNextOne()
+    {
+        Kit.Fresh();
+        Scene.Level(new Scene.Spec { Order = typeof(CollsionOrder1) });
+        Engine.Step();
+        GameManager.Instance.SatisifiedCustomers = 3;
+        var customers = GameObject.Find("ChracObjs").transform;
+        var first = customers.GetChild(0);
+        Engine.Run(Scene.Patience + 2.1f);
+        Assert.True(first == null);
+        Assert.Equal(1, customers.childCount);
+        Assert.Equal(-3, customers.GetChild(0).position.x, 3);
+    }
 }

@@ -164,4 +164,28 @@ public class ServeTests
         }
         Assert.Equal(served == 12, cook.End.activeSelf);
     }
+
+    [Fact]
+    public void InLevel9AServedKetchupPizzaBringsANewKetchupBottle()
+    {
+        Kit.Fresh();
+        Scene.Level(new Scene.Spec
+        {
+            Order = typeof(CollsionOrder9),
+            Bubble = c =>
+            {
+                Scene.Add(c.transform.GetChild(0).GetChild(0).gameObject, typeof(pizzaorder));
+                c.transform.GetChild(0).GetChild(1).tag = "Drink";
+            }
+        });
+        Engine.Step();
+        var pizza = Kit.Pizza("KetchupBottle", "Pep");
+        Assert.Equal("Pizza1", pizza.tag);
+        Assert.Null(GameObject.Find("KetchupBottle(Clone)"));
+
+        Scene.DragTo(pizza, GameObject.Find("ChracObjs").transform.GetChild(0).gameObject);
+        Assert.Null(GameObject.Find("PizzaBase(Clone)"));
+        Assert.NotNull(GameObject.Find("KetchupBottle(Clone)"));
+        Assert.True(GameObject.Find("Item5").GetComponent<tk2dButton>().enabled);
+    }
 }
